@@ -386,13 +386,13 @@ namespace GALRENEX
                             #region Download and Parameterize download
                             if (strSequenceName.Equals("DOWNLOAD") || strSequenceName.Equals("PARAMETERIZE_DOWNLOAD") || strSequenceName.Equals("DOWNLOAD_HART7") || strSequenceName.Equals("PARAMETERIZE_DOWNLOAD_HART7"))
                             {
-                                if (EnableVariableMappingDevice != null)
+                                if (OnDoReload != null)
                                 {
-                                    this.EnableVariableMappingDevice(this, null);
+                                    this.OnDoReload(this, null);
                                 }
-                                if (EnableVariableMappingStatus != null)
+                                if (OnReadSensor2 != null)
                                 {
-                                    this.EnableVariableMappingStatus(this, null);
+                                    this.OnReadSensor2(this, null);
                                 }
                             }
                             #endregion
@@ -400,9 +400,9 @@ namespace GALRENEX
                             #region Read Sensor2 (uplad in part)
                             if (strSequenceName.Equals("READ_SENSOR2") || strSequenceName.Equals("READ_SENSOR2_HART7"))
                             {
-                                if (EnableVariableMappingStatus != null)
+                                if (OnReadSensor2 != null)
                                 {
-                                    this.EnableVariableMappingStatus(this, null);
+                                    this.OnReadSensor2(this, null);
                                 }
                             }
                             #endregion
@@ -411,9 +411,9 @@ namespace GALRENEX
                             //Enable Simulate Variable mapping
                             if (strSequenceName.Equals("READ_SIMULATE"))
                             {
-                                if (EnableVariableMapping != null)
+                                if (OnSimlnRead != null)
                                 {
-                                    this.EnableVariableMapping(this, null);
+                                    this.OnSimlnRead(this, null);
                                 }
                             }
                             #endregion
@@ -421,9 +421,9 @@ namespace GALRENEX
                             #region Parameterize Download
                             if (strSequenceName.Equals("PARAMETERIZE_DOWNLOAD") || strSequenceName.Equals("PARAMETERIZE_DOWNLOAD_HART7"))
                             {
-                                if (EnableVariableMapping != null)
+                                if (OnSimlnOff != null)
                                 {
-                                    EnableVariableMapping(this, null);
+                                    OnSimlnOff(this, null);
                                 }
                             }
                             #endregion
@@ -432,9 +432,9 @@ namespace GALRENEX
                             //Enable Extended Device Status
                             if (strSequenceName.Equals("READ_DIAG_INFO"))
                             {
-                                if (EnableExtendDeviceStatus != null)
+                                if (OnDiagSimulate != null)
                                 {
-                                    this.EnableExtendDeviceStatus(this, null);
+                                    this.OnDiagSimulate(this, null);
                                 }
                             }
                             #endregion
@@ -444,9 +444,9 @@ namespace GALRENEX
                             {
                                 if (blnInvalidSelection == false)
                                 {
-                                    if (RegisterMenuForWriteProtect != null)
+                                    if (OnTrimDone != null)
                                     {
-                                        this.RegisterMenuForWriteProtect(this, null);
+                                        this.OnTrimDone(this, null);
                                     }
                                 }
                             }
@@ -458,9 +458,9 @@ namespace GALRENEX
                                 || strSequenceName.Equals("SIMULATE") || strSequenceName.Equals("DOWNLOAD") 
                                 || strSequenceName.Equals("PARAMETERIZE_DOWNLOAD") || strSequenceName.Equals("DOWNLOAD_HART7") || strSequenceName.Equals("PARAMETERIZE_DOWNLOAD_HART7"))
                             {
-                                if (EnableVariableMappingStatus7 != null)
+                                if (OnSupressPencilIcon != null)
                                 {
-                                    this.EnableVariableMappingStatus7(this, null);
+                                    this.OnSupressPencilIcon(this, null);
                                 }
                             }
                             #endregion
@@ -592,9 +592,9 @@ namespace GALRENEX
         #region HART Read Only Access
         private void HARTReadOnlyModeChanged()
         {
-            if (RegisterMenuForReadOnlyMode != null)
+            if (OnHARTReadOnlyModeChanged != null)
             {
-                RegisterMenuForReadOnlyMode(this, new System.EventArgs());
+                OnHARTReadOnlyModeChanged(this, new System.EventArgs());
             }
         }
         #endregion
@@ -725,7 +725,7 @@ namespace GALRENEX
             for (int i = 0; i < arrBit.Length; i++)
             {
                 int iMeaType = objDtgItems.FncEnumValFromPos("ProbeTypes", i);
-                if (fncGetMeasurementType(iMeaType) == Constants.EnumMeasurementType.MTresistance ||
+                if (fncGetMeasurementType(iMeaType) == Constants.EnumMeasurementType.MTresistor ||
                     (fncGetMeasurementType(iMeaType) == Constants.EnumMeasurementType.MTfree && isResUnit(dblPrimaryUnitSensor1)))
                 {
                     arrBit[i] = 0;
@@ -831,7 +831,7 @@ namespace GALRENEX
             for (int i = 0; i < arrBit.Length; i++)
             {
                 iMeaType = objDtgItems.FncEnumValFromPos("ProbeTypes", i);
-                if (fncGetMeasurementType(iMeaType) == Constants.EnumMeasurementType.MTresistance ||
+                if (fncGetMeasurementType(iMeaType) == Constants.EnumMeasurementType.MTresistor ||
                     (fncGetMeasurementType(iMeaType) == Constants.EnumMeasurementType.MTfree && isResUnit(dblPrimaryUnitSensor1)))
                 {
                     arrBit[i] = 255;

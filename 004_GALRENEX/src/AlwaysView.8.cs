@@ -4,7 +4,7 @@ namespace GALRENEX
     using System.Collections.Generic;
     using System.Drawing;
     using System.Windows.Forms;
-    using ABB.DTM500.Library;
+    using DRAVEVIO.DTM500.Library;
 
     /// <summary>
     /// Class AlwaysView
@@ -656,14 +656,14 @@ namespace GALRENEX
                 this.objAppletItemManager.fncGetAsString(item2, ref tempStr, false);
                 if (!string.IsNullOrEmpty(tempStr))
                 {
-                    strBase2 = this.StripASCIIZeros(tempStr);
+                    strBase2 = StripASCIIZeros(tempStr);
                 }
 
                 // Copy Strings
                 this.objAppletItemManager.fncGetAsString(item1, ref tempStr, false);
                 if (!string.IsNullOrEmpty(tempStr))
                 {
-                    strBase1 = this.StripASCIIZeros(tempStr);
+                    strBase1 = StripASCIIZeros(tempStr);
                 }
 
                 if (strBase1.Trim() != strBase2.Trim())

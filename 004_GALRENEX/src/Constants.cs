@@ -101,9 +101,11 @@ namespace GALRENEX
 		/// The order of these enum members sets their numeric values. Inserting a member in the
 		/// middle shifts every member after it.
 		/// </summary>
-		public enum EnumMeasurementCategory { MCtemperature, MCvoltage, MCresistance, MCfree,  MCother,  MCuser, MCoff	};
+		public enum EnumMeasurementCategory { MCtemperature, MCvoltage, MCresistance, MCfree,  MCother,  MCuser, MCoff, MCCustomResistor	};
 		public enum EnumMeasurementType {	MTresistor, MTvoltage, MTcombi, MTfree, MTlinear, MToff };
 		public enum EnumSignallingType {Off, Pulse , Permanant};
+		// HART unit codes of the physical units
+		public enum EnumPhyUnit { temp_c = 32, temp_f = 33, temp_r = 34, temp_k = 35, mV = 36, ohm = 37 };
 
 		// Object Limit Variables
 		public const string OBJECTLIMIT_CFG_PV_SELECT			= "&&ObjectLimit&&CFG_PV_SELECT";

@@ -109,8 +109,8 @@ namespace GALRENEX
                                         // objCurrentCulture, so it must be replaced before the
                                         // event fires.
                                         objCurrentCulture = new CultureInfo(intCountrycode);
-                                        if (CultureChanged != null)
-                                            CultureChanged.Invoke(this, new CultureArgs(intCountrycode));
+                                        if (OnCultureChanged != null)
+                                            OnCultureChanged.Invoke(this, new CultureArgs(intCountrycode));
                                     }
                                 }
                                 break;
@@ -267,7 +267,7 @@ namespace GALRENEX
                                     enmHARTReadOnlyMode = (ReadOnlyMode)(int)numReadOnlyMode;
                                     // The handler runs only when something has subscribed to
                                     // ReadOnlyModeChanged.
-                                    if (ReadOnlyModeChanged != null)
+                                    if (OnHARTReadOnlyModeChanged != null)
                                         HARTReadOnlyModeChanged();
                                 }
                                 break;

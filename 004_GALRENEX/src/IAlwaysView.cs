@@ -1,5 +1,5 @@
 using System;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 
 namespace GALRENEX
 {
