@@ -1,0 +1,256 @@
+// Stand-in for the FDT frame application (a host program, not rebuilt): it loads the DTM's
+// start-always view over the framework's item manager and the HART device stand-in, shows the
+// DTM's menus with their states and opens what the user picks, and offers the frame's own
+// commands: user level, language, the dataset services and the device's settings.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+
+namespace Frame
+{
+    public class FrameWindow : Form, IFDTManagerCallback
+    {
+        public const string CONNECT = "&&private&&Connect";
+        public const string MENU_STATE_CONNECT = "&&Menu_State&&Connect";
+        public const string COUNTRY_CODE = "&&private&&CountryCode";
+        public const string USER_LEVEL = "&&private&&UserLevel";
+
+        private readonly MenuStrip menuStrip = new MenuStrip();
+        private readonly ToolStripMenuItem dtmMenu = new ToolStripMenuItem("DTM");
+        private readonly ListView menuList = new ListView();
+        private readonly TextBox log = new TextBox();
+
+        public FrameWindow()
+        {
+            var dd = DeviceDescription.LoadDefault();
+            Device = new HartDevice(dd);
+            ItemManager = new AppletItemManager(dd, Device);
+            ItemManager.MenusChanged += (s, e) => ShowMenus();
+            AuditTrail = new List<string>();
+
+            Text = "FDT frame";
+            Size = new Size(760, 560);
+            menuList.View = View.Details;
+            menuList.Dock = DockStyle.Fill;
+            menuList.Columns.Add("DTM menu", 220);
+            menuList.Columns.Add("State", 120);
+            menuList.DoubleClick += (s, e) =>
+            {
+                if (menuList.SelectedItems.Count > 0)
+                    OpenMenu(menuList.SelectedItems[0].Text);
+            };
+            log.Multiline = true;
+            log.ReadOnly = true;
+            log.ScrollBars = ScrollBars.Vertical;
+            log.Dock = DockStyle.Bottom;
+            log.Height = 160;
+            menuStrip.Items.Add(dtmMenu);
+            menuStrip.Items.Add(FrameMenu());
+            menuStrip.Items.Add(DeviceMenu());
+            Controls.Add(menuList);
+            Controls.Add(log);
+            Controls.Add(menuStrip);
+            MainMenuStrip = menuStrip;
+
+            StartDtm();
+        }
+
+        public HartDevice Device { get; private set; }
+        public AppletItemManager ItemManager { get; private set; }
+        public GALRENEX.AlwaysView AlwaysView { get; private set; }
+        public List<string> AuditTrail { get; private set; }
+        public bool UploadDownloadSucceeded { get; private set; }
+
+        public bool IsConnected
+        {
+            get { return Convert.ToInt32(ItemManager.GetValue(CONNECT, false)) == (int)ConnectState.CONNECTSTATE_CONNECT; }
+        }
+
+        /// <summary>Creates the start-always view, hands it the frame and registers it.</summary>
+        private void StartDtm()
+        {
+            AlwaysView = new GALRENEX.AlwaysView();
+            ((IDTMStartAlwaysCallback)AlwaysView).Initialize(this);
+            ItemManager.fncRegisterView(AlwaysView);
+            ItemManager.PutValue(COUNTRY_CODE, 1033);
+            ItemManager.PutValue(USER_LEVEL, (int)SV4USER.MAINTENANCE);
+            Log("DTM started");
+        }
+
+        #region Menus
+        private void ShowMenus()
+        {
+            menuList.Items.Clear();
+            dtmMenu.DropDownItems.Clear();
+            foreach (var entry in ItemManager.Menus)
+            {
+                var row = menuList.Items.Add(entry.Name);
+                row.SubItems.Add(entry.Enabled ? "enabled" : "disabled");
+                row.ForeColor = entry.Enabled ? SystemColors.WindowText : SystemColors.GrayText;
+                string name = entry.Name;
+                var item = new ToolStripMenuItem(name, null, (s, e) => OpenMenu(name)) { Enabled = entry.Enabled };
+                dtmMenu.DropDownItems.Add(item);
+            }
+        }
+
+        public bool IsMenuEnabled(string name)
+        {
+            var entry = ItemManager.Menus.FirstOrDefault(m => m.Name == name);
+            return entry != null && entry.Enabled;
+        }
+
+        /// <summary>Runs the function of one of the DTM's menus, when it is enabled.</summary>
+        public void OpenMenu(string name)
+        {
+            if (!IsMenuEnabled(name))
+                return;
+            switch (name)
+            {
+                case "Connect":
+                    Connect();
+                    break;
+                case "Disconnect":
+                    Disconnect();
+                    break;
+                case "LoadFromDevice":
+                    LoadFromDevice();
+                    break;
+                case "SaveToDevice":
+                    SaveToDevice();
+                    break;
+                default:
+                    Log(name + ": no screen");
+                    break;
+            }
+        }
+
+        public void Connect()
+        {
+            ItemManager.PutValue(CONNECT, (int)ConnectState.CONNECTSTATE_CONNECT);
+            ItemManager.PutValue(MENU_STATE_CONNECT, (int)MenuState.eReadWriteEnable);
+            Log("Connected");
+        }
+
+        public void Disconnect()
+        {
+            ItemManager.PutValue(CONNECT, (int)ConnectState.CONNECTSTATE_DISCONNECT);
+            ItemManager.PutValue(MENU_STATE_CONNECT, (int)MenuState.eReadOnlyEnable);
+            Log("Disconnected");
+        }
+
+        public void LoadFromDevice()
+        {
+            DoUploadDownload(OnlineParameterizeRequest.OnlineReceive);
+        }
+
+        public void SaveToDevice()
+        {
+            DoUploadDownload(OnlineParameterizeRequest.OnlineSend);
+        }
+
+        private void DoUploadDownload(OnlineParameterizeRequest request)
+        {
+            UploadDownloadSucceeded = false;
+            var driver = (IUploadDownloadHandlingByDriver)AlwaysView;
+            var code = driver.Do(request, success =>
+            {
+                UploadDownloadSucceeded = success;
+                Log(request + " done: " + success);
+            }, null);
+            Log(request + " started: " + code);
+        }
+        #endregion
+
+        #region Frame commands
+        private ToolStripMenuItem FrameMenu()
+        {
+            var menu = new ToolStripMenuItem("Frame");
+            var level = new ToolStripMenuItem("User level");
+            foreach (var user in new[] { SV4USER.OPERATOR, SV4USER.MAINTENANCE, SV4USER.ADVANCED })
+            {
+                var value = user;
+                level.DropDownItems.Add(new ToolStripMenuItem(value.ToString(), null, (s, e) => SetUserLevel(value)));
+            }
+            var language = new ToolStripMenuItem("Language");
+            language.DropDownItems.Add(new ToolStripMenuItem("English", null, (s, e) => SetLanguage(1033)));
+            language.DropDownItems.Add(new ToolStripMenuItem("German", null, (s, e) => SetLanguage(1031)));
+            menu.DropDownItems.Add(level);
+            menu.DropDownItems.Add(language);
+            return menu;
+        }
+
+        public void SetUserLevel(SV4USER level)
+        {
+            ItemManager.PutValue(USER_LEVEL, (int)level);
+            Log("User level " + level);
+        }
+
+        public void SetLanguage(int countryCode)
+        {
+            ItemManager.PutValue(COUNTRY_CODE, countryCode);
+            Log("Language " + countryCode);
+        }
+
+        private ToolStripMenuItem DeviceMenu()
+        {
+            var menu = new ToolStripMenuItem("Device");
+            var protection = new ToolStripMenuItem("Write protection") { CheckOnClick = true };
+            protection.CheckedChanged += (s, e) => Device.WriteProtected = protection.Checked;
+            var hart7 = new ToolStripMenuItem("HART revision 7") { CheckOnClick = true };
+            hart7.CheckedChanged += (s, e) => Device.HartRevision = hart7.Checked ? 7 : 5;
+            var readOnly = new ToolStripMenuItem("Read-only mode") { CheckOnClick = true };
+            readOnly.CheckedChanged += (s, e) => Device.ReadOnlyMode = readOnly.Checked;
+            menu.DropDownItems.Add(protection);
+            menu.DropDownItems.Add(hart7);
+            menu.DropDownItems.Add(readOnly);
+            return menu;
+        }
+        #endregion
+
+        public void Log(string text)
+        {
+            log.AppendText(text + Environment.NewLine);
+        }
+
+        #region IFDTManagerCallback
+        public IAppletItemManager FetchAppletItemmanager()
+        {
+            return ItemManager;
+        }
+
+        public IDTMStartAlwaysCallback FetchStartAlwaysView()
+        {
+            return AlwaysView;
+        }
+
+        public bool InvokeSVAppletRegisterView(ref IView view, string invokeId, string functionCall)
+        {
+            return ItemManager.fncRegisterView(view) == GeneralCodes.OK;
+        }
+
+        public bool NormalSequenceRequest(string requestId, string sequenceIdentifier)
+        {
+            return ItemManager.Sequences.Start(sequenceIdentifier) == GeneralCodes.OK;
+        }
+
+        public void OnItemListChanged(ItemListtype listType)
+        {
+            Log("Item list changed: " + listType);
+        }
+
+        public void ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo)
+        {
+            AuditTrail.Add(parameterName + ": " + changedFrom + " -> " + changedTo);
+        }
+
+        public void ReleaseStartAlwaysViewRef()
+        {
+            Log("Start-always view released");
+        }
+        #endregion
+    }
+}
