@@ -362,7 +362,7 @@ namespace GALRENEX
                                 {
                                     if (enmHARTReadOnlyMode == ReadOnlyMode.READONLY_MODE_ON)
                                     {
-                                        StartSequence("upload_RO_HART7", false);
+                                        StartSequence("UPLOAD_RO_HART7", false);
                                     }
                                     else
                                     {

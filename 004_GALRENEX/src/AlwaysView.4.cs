@@ -586,14 +586,14 @@ namespace GALRENEX
         }
 
         /// <summary>
-        /// Reads the category stored in the named item and treats both plain and custom resistors
-        /// as resistance. The stored value must convert to a number, or Convert throws.
+        /// Reads the measurement type stored in the named item and treats both plain and custom
+        /// resistors as resistance. The stored value must convert to a number, or Convert throws.
         /// </summary>
         private bool isResistor(String strObject)
         {
             double dblTemp = Convert.ToDouble(objDtgItems.GetItemCurrentValue(objDtgItems.GetItemByName(strObject)),
                 objCurrentCulture.NumberFormat);
-            if (dblTemp == (double)Constants.EnumMeasurementCategory.MCresistance
+            if (dblTemp == (double)Constants.EnumMeasurementType.MTresistor
                 || dblTemp == (double)Constants.EnumMeasurementCategory.MCCustomResistor)
             {
                 return true;

@@ -29,32 +29,32 @@ namespace GALRENEX
       try
       {
         readEnmValues = Type == SingleDataAccessType.TakeActual || Type == SingleDataAccessType.TakeActualFast;
-        Dataset = new DatasetItem[200];
+        Dataset = new DatasetItem[400];
         int DatasetIndex = 0;
         // Each call is chained with &&. After the first call that returns false, every later call
         // is skipped and the method returns false.
-        retVal = retVal && UpdateDataSetforSingleDataAccess("SENSORTYPE1", DataTypeId.Enum, 4, DatasetIndex, ref Dataset, readEnmValues);
-        retVal =retVal &&  UpdateDataSetforSingleDataAccess("WIRE_NUMBER1", DataTypeId.Enum, 4, DatasetIndex, ref Dataset, readEnmValues);
-        retVal = retVal && UpdateDataSetforSingleDataAccess("MEASTYPE_CJMODE1", DataTypeId.Enum, 4, DatasetIndex, ref Dataset, readEnmValues);
-        retVal = retVal && UpdateDataSetforSingleDataAccess("SENSORTYPE2", DataTypeId.Enum, 4, DatasetIndex, ref Dataset, readEnmValues);
-        retVal = retVal && UpdateDataSetforSingleDataAccess("WIRE_NUMBER2", DataTypeId.Enum, 4, DatasetIndex, ref Dataset, readEnmValues);
-        retVal = retVal && UpdateDataSetforSingleDataAccess("MEASTYPE_CJMODE2", DataTypeId.Enum, 4, DatasetIndex, ref Dataset, readEnmValues);
-        retVal =retVal &&  UpdateDataSetforSingleDataAccess("Drift_limit_2", DataTypeId.DOUBLE, 4, DatasetIndex, ref Dataset, readEnmValues);
-        retVal =retVal &&  UpdateDataSetforSingleDataAccess("DriftTimeLimit", DataTypeId.DOUBLE, 4, DatasetIndex, ref Dataset, readEnmValues);
-        retVal =retVal &&  UpdateDataSetforSingleDataAccess("PRIMARY_UNITS", DataTypeId.Enum, 4, DatasetIndex, ref Dataset, readEnmValues);
-        retVal =retVal &&  UpdateDataSetforSingleDataAccess("PRIMARY_DAMP", DataTypeId.DOUBLE, 4, DatasetIndex, ref Dataset, readEnmValues);
-        retVal =retVal &&  UpdateDataSetforSingleDataAccess("AO_REACTION", DataTypeId.Enum, 4, DatasetIndex, ref Dataset, readEnmValues);
-        retVal =retVal &&  UpdateDataSetforSingleDataAccess("PRIMARY_RANGE_LOW", DataTypeId.DOUBLE, 4, DatasetIndex, ref Dataset, readEnmValues);
-        retVal =retVal &&  UpdateDataSetforSingleDataAccess("PRIMARY_RANGE_HIGH", DataTypeId.DOUBLE, 4, DatasetIndex, ref Dataset, readEnmValues);
-        retVal =retVal &&  UpdateDataSetforSingleDataAccess("PRIMARY_ALARM_LOW_LIMIT", DataTypeId.DOUBLE, 4, DatasetIndex, ref Dataset, readEnmValues);
-        retVal =retVal &&  UpdateDataSetforSingleDataAccess("PRIMARY_ALARM_HIGH_LIMIT", DataTypeId.DOUBLE, 4, DatasetIndex, ref Dataset, readEnmValues);
-        retVal =retVal &&  UpdateDataSetforSingleDataAccess("PRIMARY_WARNING_LOW_LIMIT", DataTypeId.DOUBLE, 4, DatasetIndex, ref Dataset, readEnmValues);
-        retVal =retVal &&  UpdateDataSetforSingleDataAccess("PRIMARY_WARNING_HIGH_LIMIT", DataTypeId.DOUBLE, 4, DatasetIndex, ref Dataset, readEnmValues);
-        retVal =retVal &&  UpdateDataSetforSingleDataAccess("CFG_SV_SELECT", DataTypeId.Enum, 4, DatasetIndex, ref Dataset, readEnmValues);
-        retVal =retVal &&  UpdateDataSetforSingleDataAccess("CFG_QV_SELECT", DataTypeId.Enum, 4, DatasetIndex, ref Dataset, readEnmValues);
-        retVal =retVal &&  UpdateDataSetforSingleDataAccess("CFG_TV_SELECT", DataTypeId.Enum, 4, DatasetIndex, ref Dataset, readEnmValues);
-        retVal =retVal &&  UpdateDataSetforSingleDataAccess("INPUT_ENG_UNIT_SENSOR1", DataTypeId.Enum, 4, DatasetIndex, ref Dataset, readEnmValues);
-        retVal =retVal &&  UpdateDataSetforSingleDataAccess("OUTPUT_ENG_UNIT_SENSOR1", DataTypeId.Enum, 4, DatasetIndex, ref Dataset, readEnmValues);
+        retVal = retVal && UpdateDataSetforSingleDataAccess("SENSORTYPE1", DataTypeId.Enum, 4, DatasetIndex++, ref Dataset, readEnmValues);
+        retVal =retVal &&  UpdateDataSetforSingleDataAccess("WIRE_NUMBER1", DataTypeId.Enum, 4, DatasetIndex++, ref Dataset, readEnmValues);
+        retVal = retVal && UpdateDataSetforSingleDataAccess("MEASTYPE_CJMODE1", DataTypeId.Enum, 4, DatasetIndex++, ref Dataset, readEnmValues);
+        retVal = retVal && UpdateDataSetforSingleDataAccess("SENSORTYPE2", DataTypeId.Enum, 4, DatasetIndex++, ref Dataset, readEnmValues);
+        retVal = retVal && UpdateDataSetforSingleDataAccess("WIRE_NUMBER2", DataTypeId.Enum, 4, DatasetIndex++, ref Dataset, readEnmValues);
+        retVal = retVal && UpdateDataSetforSingleDataAccess("MEASTYPE_CJMODE2", DataTypeId.Enum, 4, DatasetIndex++, ref Dataset, readEnmValues);
+        retVal =retVal &&  UpdateDataSetforSingleDataAccess("Drift_limit_2", DataTypeId.DOUBLE, 4, DatasetIndex++, ref Dataset, readEnmValues);
+        retVal =retVal &&  UpdateDataSetforSingleDataAccess("DriftTimeLimit", DataTypeId.DOUBLE, 4, DatasetIndex++, ref Dataset, readEnmValues);
+        retVal =retVal &&  UpdateDataSetforSingleDataAccess("PRIMARY_UNITS", DataTypeId.Enum, 4, DatasetIndex++, ref Dataset, readEnmValues);
+        retVal =retVal &&  UpdateDataSetforSingleDataAccess("PRIMARY_DAMP", DataTypeId.DOUBLE, 4, DatasetIndex++, ref Dataset, readEnmValues);
+        retVal =retVal &&  UpdateDataSetforSingleDataAccess("AO_REACTION", DataTypeId.Enum, 4, DatasetIndex++, ref Dataset, readEnmValues);
+        retVal =retVal &&  UpdateDataSetforSingleDataAccess("PRIMARY_RANGE_LOW", DataTypeId.DOUBLE, 4, DatasetIndex++, ref Dataset, readEnmValues);
+        retVal =retVal &&  UpdateDataSetforSingleDataAccess("PRIMARY_RANGE_HIGH", DataTypeId.DOUBLE, 4, DatasetIndex++, ref Dataset, readEnmValues);
+        retVal =retVal &&  UpdateDataSetforSingleDataAccess("PRIMARY_ALARM_LOW_LIMIT", DataTypeId.DOUBLE, 4, DatasetIndex++, ref Dataset, readEnmValues);
+        retVal =retVal &&  UpdateDataSetforSingleDataAccess("PRIMARY_ALARM_HIGH_LIMIT", DataTypeId.DOUBLE, 4, DatasetIndex++, ref Dataset, readEnmValues);
+        retVal =retVal &&  UpdateDataSetforSingleDataAccess("PRIMARY_WARNING_LOW_LIMIT", DataTypeId.DOUBLE, 4, DatasetIndex++, ref Dataset, readEnmValues);
+        retVal =retVal &&  UpdateDataSetforSingleDataAccess("PRIMARY_WARNING_HIGH_LIMIT", DataTypeId.DOUBLE, 4, DatasetIndex++, ref Dataset, readEnmValues);
+        retVal =retVal &&  UpdateDataSetforSingleDataAccess("CFG_SV_SELECT", DataTypeId.Enum, 4, DatasetIndex++, ref Dataset, readEnmValues);
+        retVal =retVal &&  UpdateDataSetforSingleDataAccess("CFG_QV_SELECT", DataTypeId.Enum, 4, DatasetIndex++, ref Dataset, readEnmValues);
+        retVal =retVal &&  UpdateDataSetforSingleDataAccess("CFG_TV_SELECT", DataTypeId.Enum, 4, DatasetIndex++, ref Dataset, readEnmValues);
+        retVal =retVal &&  UpdateDataSetforSingleDataAccess("INPUT_ENG_UNIT_SENSOR1", DataTypeId.Enum, 4, DatasetIndex++, ref Dataset, readEnmValues);
+        retVal =retVal &&  UpdateDataSetforSingleDataAccess("OUTPUT_ENG_UNIT_SENSOR1", DataTypeId.Enum, 4, DatasetIndex++, ref Dataset, readEnmValues);
 
         // Covers fixpoint tables 0 to 4 and points 0 to 31 in each. Every point adds an _x item
         // and a _y item, so the loops add 5 * 32 * 2 = 320 item requests.
@@ -64,14 +64,14 @@ namespace GALRENEX
           {
             string strValueName = "FIXPOINT_TABLE" + (object) LineNo + "_VALUE" + (object) PointNo + "_x";
             string strValueName2 = "FIXPOINT_TABLE" + (object) LineNo + "_VALUE" + (object) PointNo + "_y";
-            retVal = retVal && UpdateDataSetforSingleDataAccess(strValueName, DataTypeId.DOUBLE, 4, DatasetIndex, ref Dataset, readEnmValues);
-            retVal = retVal && UpdateDataSetforSingleDataAccess(strValueName2, DataTypeId.DOUBLE, 4, DatasetIndex, ref Dataset, readEnmValues);
+            retVal = retVal && UpdateDataSetforSingleDataAccess(strValueName, DataTypeId.DOUBLE, 4, DatasetIndex++, ref Dataset, readEnmValues);
+            retVal = retVal && UpdateDataSetforSingleDataAccess(strValueName2, DataTypeId.DOUBLE, 4, DatasetIndex++, ref Dataset, readEnmValues);
           }
         }
-        retVal = retVal && UpdateDataSetforSingleDataAccess("MFR_ID", DataTypeId.Enum, 4, DatasetIndex, ref Dataset, readEnmValues);
-        retVal = retVal && UpdateDataSetforSingleDataAccess("MFR_DEVICE_TYPE", DataTypeId.Enum, 4, DatasetIndex, ref Dataset, readEnmValues);
-        retVal = retVal && UpdateDataSetforSingleDataAccess("DEVICE_ID", DataTypeId.Enum, 4, DatasetIndex, ref Dataset, readEnmValues);
-        retVal = retVal && UpdateDataSetforSingleDataAccess("FINAL_ASSEMBLY_NUMBER", DataTypeId.Enum, 4, DatasetIndex, ref Dataset, readEnmValues);
+        retVal = retVal && UpdateDataSetforSingleDataAccess("MFR_ID", DataTypeId.Enum, 4, DatasetIndex++, ref Dataset, readEnmValues);
+        retVal = retVal && UpdateDataSetforSingleDataAccess("MFR_DEVICE_TYPE", DataTypeId.Enum, 4, DatasetIndex++, ref Dataset, readEnmValues);
+        retVal = retVal && UpdateDataSetforSingleDataAccess("DEVICE_ID", DataTypeId.Enum, 4, DatasetIndex++, ref Dataset, readEnmValues);
+        retVal = retVal && UpdateDataSetforSingleDataAccess("FINAL_ASSEMBLY_NUMBER", DataTypeId.Enum, 4, DatasetIndex++, ref Dataset, readEnmValues);
         // Only these four access types set enumType. Any other type leaves the previous value in
         // place.
         if (Type == SingleDataAccessType.TakeActual || Type == SingleDataAccessType.TakeActualFast)
@@ -123,7 +123,7 @@ namespace GALRENEX
       long num2 = 0;
       // All diagnosis groups share one array. index runs on across the groups, so the entries stay
       // contiguous and each entry's index field equals its position.
-      StatusInfo = new StatusInformation[74];
+      StatusInfo = new StatusInformation[80];
       int index = 0;
       ConnectState connectState = ConnectState.NoConnection;
             String key_1 = "&&private&&Connect";

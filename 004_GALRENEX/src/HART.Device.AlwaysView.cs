@@ -304,12 +304,12 @@ namespace GALRENEX
                                     if (enmSensorType1MeasCategory == Constants.EnumMeasurementCategory.MCfree)
                                     {
                                         numTemp = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("OUTPUT_ENG_UNIT_SENSOR1"), objCurrentCulture.NumberFormat));
-                                        enmSensorType1MeasCategory = fncGetMeasurmentCategoryFromSensor(Convert.ToInt32(numTemp, objCurrentCulture.NumberFormat));
+                                        enmSensorType1MeasCategory = fncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(numTemp, objCurrentCulture.NumberFormat));
                                     }
                                     if (enmSensorType2MeasCategory == Constants.EnumMeasurementCategory.MCfree)
                                     {
                                         numTemp = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("OUTPUT_ENG_UNIT_SENSOR2"), objCurrentCulture.NumberFormat));
-                                        enmSensorType2MeasCategory = fncGetMeasurmentCategoryFromSensor(Convert.ToInt32(numTemp, objCurrentCulture.NumberFormat));
+                                        enmSensorType2MeasCategory = fncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(numTemp, objCurrentCulture.NumberFormat));
                                     }
 
                                     // Common block for Off category of Sensor2

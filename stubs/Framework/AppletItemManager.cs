@@ -140,6 +140,9 @@ namespace DRAVEVIO.DTM500.Library
                 return GeneralCodes.OK;
             item.Old = item.Current;
             item.Current = converted;
+            // The framework's own items have no device value: their shadow is the value itself.
+            if (item.Kind == DTGSVItemType.PrivateSVDItem)
+                item.Shadow = converted;
             Notify(item, false, stateInfo);
             return GeneralCodes.OK;
         }
