@@ -199,6 +199,15 @@ namespace DRAVEVIO.DTM500.Library
             return new List<KeyValuePair<int, string>>();
         }
 
+        /// <summary>The unit the device description gives the item; empty when it gives none.</summary>
+        public string UnitOf(string itemName)
+        {
+            ItemDefinition def;
+            if (itemName != null && Manager.Description.Items.TryGetValue(itemName, out def))
+                return def.Unit ?? string.Empty;
+            return string.Empty;
+        }
+
         public Hashtable GetNormalMenuData(string menuName)
         {
             var table = new Hashtable();
