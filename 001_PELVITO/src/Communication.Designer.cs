@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using DTGObserve;
+using GALRENEX;
 
 using System;
 

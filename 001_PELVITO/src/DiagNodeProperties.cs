@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Xml;
 using Telerik.WinControls.UI;
 using DRAVEVIO.DTM500.Library;
+using GALRENEX;
 
 
 namespace PELVITO
@@ -519,7 +520,7 @@ namespace PELVITO
 
             if(objSvItems.GetItemByName("&&private&&DiagnosisStatus")== null)
             {
-                 bret = objSvItems.Register(DataTypeId.Int32, "&&private&&DiagnosisStatus", false, DTGSVItemType.PrivateSVDItem);
+                 bret = objSvItems.Register(DataTypeId.Int32, "&&private&&DiagnosisStatus", false, DTGSVItemType.PrivateSVDItem) != null;
             }
 
             if (strObjectEnable != null && strObjectEnable.Length > 0)

@@ -13,7 +13,7 @@ using System.Timers;
 using System.IO;
 
 using Telerik.WinControls.UI;
-using Telerik.WinControls.Primitives;
+using GALRENEX;
 
 #endregion
 

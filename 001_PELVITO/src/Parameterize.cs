@@ -6,6 +6,8 @@ using System.Runtime.InteropServices;
 using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
 using Telerik.WinControls.UI;
+using GALRENEX;
+using GALRENEX.Src;
 using System.Reflection;
 using System.Threading;
 
@@ -120,8 +122,6 @@ namespace PELVITO
             // more than one page.
             InitializeComponent();
 
-            dtgHeaderBar1.DataBaseButtonClick += new EventHandler(OnDBClicked);
-            dtgHeaderBar1.DeviceButtonClick += new EventHandler(OnDVCClicked);
             dtgHeaderBar1.IdentficationToolStripMenuItem.Click += new EventHandler(IdentficationToolStripMenuItem_Click);
             dtgHeaderBar1.NavigationToolStripMenuItem.Click += new EventHandler(NavigationToolStripMenuItem_Click);
             dtgHeaderBar1.NavigationToolStripMenuItem.Checked = true;
@@ -1849,31 +1849,31 @@ namespace PELVITO
                 {
                     if (this.strControlName.Equals(objAlwaysView.LoadResString(ParameterizeParameterSetup)))
                     {
-                        return Convert.ToInt32(HelpDefines_German.PARAMETER_SETUP, objCurrentCultureInfo.NumberFormat);
+                        return Convert.ToInt32(HelpDefines_German.HID_ParameterSetup, objCurrentCultureInfo.NumberFormat);
                     }
                     if (this.strControlName.Equals(objAlwaysView.LoadResString(ParameterizeSensorConfig)))
                     {
-                        return Convert.ToInt32(HelpDefines_German.SENSOR_CONFIGURATION, objCurrentCultureInfo.NumberFormat);
+                        return Convert.ToInt32(HelpDefines_German.HID_SensorKonfiguration, objCurrentCultureInfo.NumberFormat);
                     }
                     if (this.strControlName.Equals(objAlwaysView.LoadResString(ParameterizeCommunication)))
                     {
-                        return Convert.ToInt32(HelpDefines_German.COMMUNICATION, objCurrentCultureInfo.NumberFormat);
+                        return Convert.ToInt32(HelpDefines_German.HID_Communication, objCurrentCultureInfo.NumberFormat);
                     }
-                    return Convert.ToInt32(HelpDefines_German.OVERVIEW, objCurrentCultureInfo.NumberFormat);
+                    return Convert.ToInt32(HelpDefines_German.HID_Parametrierung, objCurrentCultureInfo.NumberFormat);
                 }
                 if (this.strControlName.Equals(objAlwaysView.LoadResString(ParameterizeParameterSetup)))
                 {
-                    return Convert.ToInt32(HelpIdDefine.PARAMETER_SETUP, objCurrentCultureInfo.NumberFormat);
+                    return Convert.ToInt32(HelpIdDefine.HID_ParameterSetup, objCurrentCultureInfo.NumberFormat);
                 }
                 if (this.strControlName.Equals(objAlwaysView.LoadResString(ParameterizeSensorConfig)))
                 {
-                    return Convert.ToInt32(HelpIdDefine.SENSOR_CONFIGURATION, objCurrentCultureInfo.NumberFormat);
+                    return Convert.ToInt32(HelpIdDefine.HID_SensorConfiguration, objCurrentCultureInfo.NumberFormat);
                 }
                 if (this.strControlName.Equals(objAlwaysView.LoadResString(ParameterizeCommunication)))
                 {
-                    return Convert.ToInt32(HelpIdDefine.COMMUNICATION, objCurrentCultureInfo.NumberFormat);
+                    return Convert.ToInt32(HelpIdDefine.HID_Communication, objCurrentCultureInfo.NumberFormat);
                 }
-                return Convert.ToInt32(HelpIdDefine.OVERVIEW, objCurrentCultureInfo.NumberFormat);
+                return Convert.ToInt32(HelpIdDefine.HID_Parameterize, objCurrentCultureInfo.NumberFormat);
             }
         }
         #endregion

@@ -112,7 +112,6 @@ namespace GALRENEX
             dtgHeaderBar1.IdentficationToolStripMenuItem.Checked = true;
             dtgHeaderBar1.ToolBarToolStripMenuItem.Click += new EventHandler(ToolBarToolStripMenuItem_Click);
             dtgHeaderBar1.HelpDTMToolStripMenuItem.Click += new EventHandler(HelpDTMToolStripMenuItem_Click);
-            dtgHeaderBar1.HelpButtonClick += new EventHandler(HelpDTMToolStripMenuItem_Click);
             dtgHeaderBar1.EnableButtonOptions = false;
             dtgHeaderBar1.VisibleButtonOptions = false;
             dtgHeaderBar1.PrintButtonClick += new EventHandler(dtgHeaderBar1_PrintButtonClick);
@@ -1461,16 +1460,16 @@ namespace GALRENEX
                 if (objCurrentCulture.LCID.Equals(1031))
                 {
                     if (blnObserve == true)
-                        return Convert.ToInt32(HelpDefines_German.DTM_TTX300_HART_OPERATE_OBSERVE, objCurrentCulture.NumberFormat);
+                        return Convert.ToInt32(HelpDefines_German.HID_BedienenGtBeobachten, objCurrentCulture.NumberFormat);
                     else
-                        return Convert.ToInt32(HelpDefines_German.DTM_TTX300_HART_OPERATE_TREND, objCurrentCulture.NumberFormat);
+                        return Convert.ToInt32(HelpDefines_German.HID_BedienenGtTrend, objCurrentCulture.NumberFormat);
                 }
                 else
                 {
                     if (blnObserve == true)
-                        return Convert.ToInt32(HelpIdDefine.DTM_TTX300_HART_OPERATE_OBSERVE, objCurrentCulture.NumberFormat);
+                        return Convert.ToInt32(HelpIdDefine.HID_OperateGtObserve, objCurrentCulture.NumberFormat);
                     else
-                        return Convert.ToInt32(HelpIdDefine.DTM_TTX300_HART_OPERATE_TREND, objCurrentCulture.NumberFormat);
+                        return Convert.ToInt32(HelpIdDefine.HID_OperateGtTrend, objCurrentCulture.NumberFormat);
                 }
 
             }

@@ -9,7 +9,6 @@ using System.Resources;
 using System.Globalization;
 
 using System.Xml.Serialization;
-using Jigfdt.fdt100;
 using GALRENEX.Resources;
 
 namespace GALRENEX.Src

@@ -155,9 +155,9 @@ namespace GALRENEX.Src
             {
                 for (int i = 0; i < 5; i++)
                 {
-                    // The header text is "input label (unit label)". It is assigned to the column
-                    // Name, and arrGrdView must already be filled.
-                    arrGrdView[i].Columns[0].Name = objAlwView.LoadResString("DTM_INPUT") + " (" + objAlwView.LoadResString(value) + ")";
+                    // The header text is "input label (unit label)"; arrGrdView must already be
+                    // filled.
+                    arrGrdView[i].Columns[0].HeaderText = objAlwView.LoadResString("DTM_INPUT") + " (" + objAlwView.LoadResString(value) + ")";
                 }
             }
         }
@@ -168,7 +168,7 @@ namespace GALRENEX.Src
             {
                 for (int i = 0; i < 5; i++)
                 {
-                    arrGrdView[i].Columns[1].Name = objAlwView.LoadResString("DTM_OUTPUT") + " (" + objAlwView.LoadResString(value) + ")";
+                    arrGrdView[i].Columns[1].HeaderText = objAlwView.LoadResString("DTM_OUTPUT") + " (" + objAlwView.LoadResString(value) + ")";
                 }
             }
         }
@@ -689,8 +689,8 @@ namespace GALRENEX.Src
 
         private void SetHeaderIndex()
         {
-            // Only the first two grids, indices 0 and 1, are renumbered here.
-            for (int i = 0; i < 2; i++)
+            // Every grid is renumbered.
+            for (int i = 0; i < 5; i++)
             {
                 int j = 1;
                 foreach (DataGridViewRow row in arrGrdView[i].Rows)

@@ -102,7 +102,7 @@ namespace GALRENEX
 		/// middle shifts every member after it.
 		/// </summary>
 		public enum EnumMeasurementCategory { MCtemperature, MCvoltage, MCresistance, MCfree,  MCother,  MCuser, MCoff, MCCustomResistor	};
-		public enum EnumMeasurementType {	MTresistor, MTvoltage, MTcombi, MTfree, MTlinear, MToff };
+		public enum EnumMeasurementType {	MTresistor, MTvoltage, MTcombi, MTfree, MTlinear, MToff, eNone, eTemperatur, ePressure, eVolt, eCurrent };
 		public enum EnumSignallingType {Off, Pulse , Permanant};
 		// HART unit codes of the physical units
 		public enum EnumPhyUnit { temp_c = 32, temp_f = 33, temp_r = 34, temp_k = 35, mV = 36, ohm = 37 };
