@@ -9,11 +9,15 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
+using Jigfdt.Fdt100;
 
 namespace Frame
 {
-    public class FrameWindow : Form, IFDTManagerCallback
+    public class FrameWindow : Form, IFDTManagerCallback, IDtm
     {
+        public const string FDT_OPERATION = "&&private_FDT&&FDT_Operation";
+        public const string FDT_VIEW_NAME = "&&private_FDT&&ActiveX_Viewname";
+        public const string OPEN_REQUEST = "IFdtActiveX::OpenActiveXControlRequest";
         public const string CONNECT = "&&private&&Connect";
         public const string MENU_STATE_CONNECT = "&&Menu_State&&Connect";
         public const string COUNTRY_CODE = "&&private&&CountryCode";
@@ -30,6 +34,9 @@ namespace Frame
             Device = new HartDevice(dd);
             ItemManager = new AppletItemManager(dd, Device);
             ItemManager.MenusChanged += (s, e) => ShowMenus();
+            ItemManager.ValueChanged += OnValueChanged;
+            ItemManager.CloseActivex = CloseScreen;
+            Screens = new Dictionary<string, Form>();
             AuditTrail = new List<string>();
 
             Text = "FDT frame";
@@ -64,6 +71,9 @@ namespace Frame
         public GALRENEX.AlwaysView AlwaysView { get; private set; }
         public List<string> AuditTrail { get; private set; }
         public bool UploadDownloadSucceeded { get; private set; }
+        /// <summary>The open screens by invoke id: each a window hosting the DTM's control.</summary>
+        public Dictionary<string, Form> Screens { get; private set; }
+        public int AboutBoxesShown { get; private set; }
 
         public bool IsConnected
         {
@@ -122,6 +132,12 @@ namespace Frame
                 case "SaveToDevice":
                     SaveToDevice();
                     break;
+                case "Operate":
+                    OpenScreen(name, new GALRENEX.Operate());
+                    break;
+                case "Parameterize":
+                    OpenScreen(name, new PELVITO.Parameterize());
+                    break;
                 default:
                     Log(name + ": no screen");
                     break;
@@ -164,6 +180,64 @@ namespace Frame
             Log(request + " started: " + code);
         }
         #endregion
+
+        /// <summary>
+        /// Opens one of the DTM's screens as the frame opens an ActiveX control: in a window of
+        /// its own, initialized with the frame as its IDtm. Returns the control, or null when its
+        /// Init failed.
+        /// </summary>
+        public UserControl OpenScreen(string functionCall, UserControl control)
+        {
+            string invokeId = Guid.NewGuid().ToString();
+            var host = new Form { Text = functionCall, ClientSize = control.Size };
+            control.Dock = DockStyle.Fill;
+            host.Controls.Add(control);
+            Screens[invokeId] = host;
+            host.FormClosed += (s, e) =>
+            {
+                Screens.Remove(invokeId);
+                ((IDtmActiveXControl)control).PrepareToRelease();
+                Log(functionCall + " closed");
+            };
+            if (!((IDtmActiveXControl)control).Init(invokeId, functionCall, this))
+            {
+                Log(functionCall + ": Init failed");
+                Screens.Remove(invokeId);
+                host.Dispose();
+                return null;
+            }
+            host.Show();
+            Log(functionCall + " opened");
+            return control;
+        }
+
+        /// <summary>The DTM asks to close the screen of that invoke id.</summary>
+        public void CloseScreen(string invokeId)
+        {
+            Form host;
+            if (invokeId != null && Screens.TryGetValue(invokeId, out host))
+                host.Close();
+        }
+
+        /// <summary>A screen asks the frame to open a control of the framework, such as the about box.</summary>
+        private void OnValueChanged(AppletItem item)
+        {
+            if (string.Equals(item.Name, FDT_OPERATION, StringComparison.OrdinalIgnoreCase) && Convert.ToString(item.Current) == OPEN_REQUEST)
+            {
+                string viewName = Convert.ToString(ItemManager.GetValue(FDT_VIEW_NAME, false));
+                ItemManager.PutValue(FDT_OPERATION, string.Empty);
+                if (viewName.EndsWith(".DTGAbout", StringComparison.Ordinal))
+                    ShowAbout();
+            }
+        }
+
+        private void ShowAbout()
+        {
+            AboutBoxesShown++;
+            string version = new DTGSVItems(ItemManager, 0).GetGeneralSectionData("DTMVersion");
+            Dlg.GetInstance.DTGMessageBox("HART temperature transmitter DTM" + Environment.NewLine + "Version " + version,
+                MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, 0, "About", string.Empty, 0);
+        }
 
         #region Frame commands
         private ToolStripMenuItem FrameMenu()

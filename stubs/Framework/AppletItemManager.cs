@@ -57,6 +57,8 @@ namespace DRAVEVIO.DTM500.Library
         public SequenceEngine Sequences { get; private set; }
         /// <summary>The DTM's menus as the start-always view added them, for the frame to show.</summary>
         public List<MenuEntry> Menus { get; private set; }
+        /// <summary>Raised after a value written by the DTM or the frame changed, for the frame.</summary>
+        public event Action<AppletItem> ValueChanged;
         /// <summary>Raised when a menu is added or its state changes.</summary>
         public event EventHandler MenusChanged;
         /// <summary>The frame's handler for fncStartFormbyRef: the form name and the view.</summary>
@@ -96,7 +98,7 @@ namespace DRAVEVIO.DTM500.Library
                     initial = Enumerable.Repeat(255, list.Count).ToArray();
                 return AddItem(name, "intarray", 0, DTGSVItemType.PrivateSVDItem, initial);
             }
-            return AddItem(name, "float", 0, DTGSVItemType.PrivateSVDItem, initial);
+            return AddItem(name, "any", 0, DTGSVItemType.PrivateSVDItem, initial);
         }
 
         public AppletItem Find(int handle)
@@ -144,6 +146,8 @@ namespace DRAVEVIO.DTM500.Library
             if (item.Kind == DTGSVItemType.PrivateSVDItem)
                 item.Shadow = converted;
             Notify(item, false, stateInfo);
+            if (ValueChanged != null)
+                ValueChanged(item);
             return GeneralCodes.OK;
         }
 

@@ -151,6 +151,7 @@ namespace DRAVEVIO.DTM500.Library
                 case "string":
                     return Convert.ToString(value, CultureInfo.InvariantCulture);
                 case "intarray":
+                case "any":
                     return value;
                 default:
                     if (value is string)
