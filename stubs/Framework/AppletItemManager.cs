@@ -22,6 +22,8 @@ namespace DRAVEVIO.DTM500.Library
         public object Old;
         /// <summary>View handle to the user long each registered view gave.</summary>
         public readonly Dictionary<int, int> Views = new Dictionary<int, int>();
+        /// <summary>View handle to the number of times the view registered the item.</summary>
+        public readonly Dictionary<int, int> Registrations = new Dictionary<int, int>();
     }
 
     public sealed class MenuEntry
@@ -248,7 +250,10 @@ namespace DRAVEVIO.DTM500.Library
             {
                 views.Remove(pair.Key);
                 foreach (var item in itemsByHandle.Skip(1))
+                {
                     item.Views.Remove(pair.Key);
+                    item.Registrations.Remove(pair.Key);
+                }
             }
         }
 
@@ -262,7 +267,11 @@ namespace DRAVEVIO.DTM500.Library
             var item = Find(itemName);
             if (item == null)
                 return GeneralCodes.InvalidArguments;
-            item.Views[viewHandle] = userLong;
+            int count;
+            item.Registrations.TryGetValue(viewHandle, out count);
+            item.Registrations[viewHandle] = count + 1;
+            if (count == 0)
+                item.Views[viewHandle] = userLong;
             appletItemHandle = item.Handle;
             return GeneralCodes.OK;
         }
@@ -272,7 +281,18 @@ namespace DRAVEVIO.DTM500.Library
             var item = Find(appletItemHandle);
             if (item == null)
                 return (int)GeneralCodes.InvalidArguments;
-            item.Views.Remove(viewHandle);
+            // A view that registered the item more than once keeps it until the last unregistration.
+            int count;
+            item.Registrations.TryGetValue(viewHandle, out count);
+            if (count > 1)
+            {
+                item.Registrations[viewHandle] = count - 1;
+            }
+            else
+            {
+                item.Registrations.Remove(viewHandle);
+                item.Views.Remove(viewHandle);
+            }
             return (int)GeneralCodes.OK;
         }
 

@@ -46,7 +46,8 @@ namespace DRAVEVIO.DTM500.Library
     public class DTGSVItems : IDisposable
     {
         private readonly int viewHandle;
-        private readonly Dictionary<string, DTGSVItem> registered = new Dictionary<string, DTGSVItem>(StringComparer.OrdinalIgnoreCase);
+        /// <summary>Registrations by item name, the latest last: an item may be registered more than once.</summary>
+        private readonly Dictionary<string, List<DTGSVItem>> registered = new Dictionary<string, List<DTGSVItem>>(StringComparer.OrdinalIgnoreCase);
 
         public DTGSVItems(IAppletItemManager appletItemManager, int viewHandle)
         {
@@ -104,7 +105,10 @@ namespace DRAVEVIO.DTM500.Library
                 item.GroupHandle = appletItem.Group;
             if (appletItem.Kind == DTGSVItemType.DTGSVITypeRecord || appletItem.Kind == DTGSVItemType.DTGSVITypeSequence)
                 item.ItemType = appletItem.Kind;
-            registered[item.ItemName] = item;
+            List<DTGSVItem> list;
+            if (!registered.TryGetValue(item.ItemName, out list))
+                registered[item.ItemName] = list = new List<DTGSVItem>();
+            list.Add(item);
             return true;
         }
 
@@ -112,8 +116,12 @@ namespace DRAVEVIO.DTM500.Library
         {
             if (item == null)
                 return;
+            List<DTGSVItem> list;
+            if (!registered.TryGetValue(item.ItemName, out list) || !list.Remove(item))
+                return;
             AppletItemManager.fncUnRegisterViewAtAppletItem(viewHandle, item.ItemHandle, item.Shadow);
-            registered.Remove(item.ItemName);
+            if (list.Count == 0)
+                registered.Remove(item.ItemName);
         }
 
         /// <summary>Registers the frame's own items a screen follows.</summary>
@@ -126,13 +134,13 @@ namespace DRAVEVIO.DTM500.Library
 
         public DTGSVItem GetItemByName(string itemName)
         {
-            DTGSVItem item;
-            return itemName != null && registered.TryGetValue(itemName, out item) ? item : null;
+            List<DTGSVItem> list;
+            return itemName != null && registered.TryGetValue(itemName, out list) ? list[list.Count - 1] : null;
         }
 
         public DTGSVItem GetItemByHandle(int appletItemHandle)
         {
-            return registered.Values.FirstOrDefault(i => i.ItemHandle == appletItemHandle);
+            return registered.Values.Select(l => l[l.Count - 1]).FirstOrDefault(i => i.ItemHandle == appletItemHandle);
         }
         #endregion
 
@@ -297,7 +305,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public void Dispose()
         {
-            foreach (var item in registered.Values.ToList())
+            foreach (var item in registered.Values.SelectMany(l => l).ToList())
                 UnRegister(item);
         }
         #endregion
