@@ -252,8 +252,16 @@ namespace Frame
             var language = new ToolStripMenuItem("Language");
             language.DropDownItems.Add(new ToolStripMenuItem("English", null, (s, e) => SetLanguage(1033)));
             language.DropDownItems.Add(new ToolStripMenuItem("German", null, (s, e) => SetLanguage(1031)));
+            var services = new ToolStripMenuItem("Dataset services");
+            services.DropDownItems.Add(new ToolStripMenuItem("Compare online diagnosis dataset", null, (s, e) => CompareOnlineDiagnosisDataset()));
+            services.DropDownItems.Add(new ToolStripMenuItem("Fetch dataset for diagnosis comparison", null, (s, e) => FetchDatasetForDiagnosisComparison()));
+            services.DropDownItems.Add(new ToolStripMenuItem("Online device status", null, (s, e) => GetOnlineDeviceStatus()));
+            services.DropDownItems.Add(new ToolStripMenuItem("Verify dataset", null, (s, e) => VerifyDataset()));
+            services.DropDownItems.Add(new ToolStripMenuItem("Single data access: fetch", null, (s, e) => FetchDatasetForSingleDataAccess(SingleDataAccessType.TakeActual)));
+            services.DropDownItems.Add(new ToolStripMenuItem("Single data access: verify and update", null, (s, e) => VerifyDatasetForSingleDataAccess(lastDataset, SingleDataAccessType.TransferActual)));
             menu.DropDownItems.Add(level);
             menu.DropDownItems.Add(language);
+            menu.DropDownItems.Add(services);
             return menu;
         }
 
@@ -268,6 +276,82 @@ namespace Frame
             ItemManager.PutValue(COUNTRY_CODE, countryCode);
             Log("Language " + countryCode);
         }
+
+        #region Dataset services
+        /// <summary>What one of the DTM's dataset services returned.</summary>
+        public sealed class ServiceResult
+        {
+            public bool Returned;
+            public string Flag;
+            public StatusInformation[] StatusInfo;
+            public DatasetItem[] Dataset;
+        }
+
+        private DatasetItem[] lastDataset;
+
+        private IDTMStartAlwaysCallback StartAlways
+        {
+            get { return AlwaysView; }
+        }
+
+        public ServiceResult CompareOnlineDiagnosisDataset()
+        {
+            var flag = DatasetComparisonStatusFlag.DatasetMatchPerfect;
+            StatusInformation[] info = null;
+            bool returned = StartAlways.CompareOnlineDiagnosisDataset(ref flag, ref info);
+            return Show("Compare online diagnosis dataset", new ServiceResult { Returned = returned, Flag = flag.ToString(), StatusInfo = info });
+        }
+
+        public ServiceResult FetchDatasetForDiagnosisComparison()
+        {
+            DatasetItem[] dataset = null;
+            bool returned = StartAlways.FetchDatasetforDiagnosisComparison(ref dataset);
+            return Show("Fetch dataset for diagnosis comparison", new ServiceResult { Returned = returned, Dataset = dataset });
+        }
+
+        public ServiceResult GetOnlineDeviceStatus()
+        {
+            var flag = DeviceStatusFlag.NoStatusInformation;
+            StatusInformation[] info = null;
+            bool returned = StartAlways.GetOnlineDeviceStatus(ref flag, ref info);
+            return Show("Online device status", new ServiceResult { Returned = returned, Flag = flag.ToString(), StatusInfo = info });
+        }
+
+        public ServiceResult VerifyDataset()
+        {
+            return Show("Verify dataset", new ServiceResult { Returned = StartAlways.VerifyDataset() });
+        }
+
+        public ServiceResult FetchDatasetForSingleDataAccess(SingleDataAccessType type)
+        {
+            DatasetItem[] dataset = null;
+            bool returned = StartAlways.FetchDatasetforSingleDataAccess(ref dataset, type);
+            lastDataset = dataset;
+            return Show("Single data access: fetch " + type, new ServiceResult { Returned = returned, Dataset = dataset });
+        }
+
+        public ServiceResult VerifyDatasetForSingleDataAccess(DatasetItem[] dataset, SingleDataAccessType type)
+        {
+            StatusInformation[] info = null;
+            // The frame hands back the entries it holds, not the empty slots of the fetched array.
+            dataset = (dataset ?? new DatasetItem[0]).Where(d => d.Parameter != null).ToArray();
+            bool returned = StartAlways.VerifyDatasetandUpdateforSingleDataAccess(ref dataset, ref info, type);
+            return Show("Single data access: verify " + type, new ServiceResult { Returned = returned, StatusInfo = info, Dataset = dataset });
+        }
+
+        private ServiceResult Show(string service, ServiceResult result)
+        {
+            var text = new StringBuilder(service + ": returned " + result.Returned);
+            if (result.Flag != null)
+                text.Append(", " + result.Flag);
+            foreach (var entry in (result.StatusInfo ?? new StatusInformation[0]).Where(i => i.name != null))
+                text.Append(Environment.NewLine + "  " + entry.index + " " + entry.name + ": " + entry.description);
+            foreach (var entry in (result.Dataset ?? new DatasetItem[0]).Where(i => i.Parameter != null))
+                text.Append(Environment.NewLine + "  " + entry.Parameter + " = " + entry.Value);
+            Log(text.ToString());
+            return result;
+        }
+        #endregion
 
         private ToolStripMenuItem DeviceMenu()
         {

@@ -303,7 +303,8 @@ namespace DRAVEVIO.DTM500.Library
             if (items == null)
                 return;
             object before = items.GetItemCurrentValue(binding.Item);
-            if (items.PutItemValue(binding.Item, value) != GeneralCodes.OK)
+            // A value the user entered reaches the views as a raw value.
+            if (items.Manager.PutValue(binding.Item, value, (int)StateInfo.DTGSVItemStateRawValue) != GeneralCodes.OK)
             {
                 ShowValue(binding);
                 return;
