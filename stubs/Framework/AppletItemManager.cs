@@ -1,7 +1,8 @@
 // Stand-in for the applet item manager of the maker's framework library (not to be had). It holds
 // every item of the device description with its current value (the DTM's), shadow value (the
 // device's as last read), old value and registrations; hands out item handles per view; calls
-// NotifyChanged on every view registered on an item when it changes; runs sequences and their
+// NotifyChanged on every view registered on an item when it changes (on the views registered on
+// its shadow value when only the device's value changes); runs sequences and their
 // records against the device stand-in; keeps the DTM's menus for the frame.
 using System;
 using System.Collections.Generic;
@@ -22,6 +23,8 @@ namespace DRAVEVIO.DTM500.Library
         public object Old;
         /// <summary>View handle to the user long each registered view gave.</summary>
         public readonly Dictionary<int, int> Views = new Dictionary<int, int>();
+        /// <summary>The views registered on the shadow value (the device's).</summary>
+        public readonly HashSet<int> ShadowViews = new HashSet<int>();
     }
 
     public sealed class MenuEntry
@@ -159,12 +162,31 @@ namespace DRAVEVIO.DTM500.Library
                 return;
             object converted = DeviceDescription.ConvertTo(item.Type, value);
             bool changed = !SameValue(item.Current, converted);
-            item.Shadow = converted;
             if (changed)
             {
+                item.Shadow = converted;
                 item.Old = item.Current;
                 item.Current = converted;
                 Notify(item, false, 0);
+            }
+            else
+            {
+                PutShadow(item, converted);
+            }
+        }
+
+        /// <summary>The device's value changed alone: the views registered on the shadow value hear of it.</summary>
+        public void PutShadow(AppletItem item, object value)
+        {
+            if (SameValue(item.Shadow, value))
+                return;
+            item.Shadow = value;
+            foreach (int viewHandle in item.ShadowViews.ToList())
+            {
+                IView view;
+                int userLong;
+                if (views.TryGetValue(viewHandle, out view) && item.Views.TryGetValue(viewHandle, out userLong))
+                    view.NotifyChanged(item.Handle, true, 0, userLong);
             }
         }
 
@@ -248,7 +270,10 @@ namespace DRAVEVIO.DTM500.Library
             {
                 views.Remove(pair.Key);
                 foreach (var item in itemsByHandle.Skip(1))
+                {
                     item.Views.Remove(pair.Key);
+                    item.ShadowViews.Remove(pair.Key);
+                }
             }
         }
 
@@ -263,6 +288,8 @@ namespace DRAVEVIO.DTM500.Library
             if (item == null)
                 return GeneralCodes.InvalidArguments;
             item.Views[viewHandle] = userLong;
+            if (shadow)
+                item.ShadowViews.Add(viewHandle);
             appletItemHandle = item.Handle;
             return GeneralCodes.OK;
         }
@@ -273,6 +300,7 @@ namespace DRAVEVIO.DTM500.Library
             if (item == null)
                 return (int)GeneralCodes.InvalidArguments;
             item.Views.Remove(viewHandle);
+            item.ShadowViews.Remove(viewHandle);
             return (int)GeneralCodes.OK;
         }
 

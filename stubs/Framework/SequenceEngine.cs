@@ -141,7 +141,7 @@ namespace DRAVEVIO.DTM500.Library
                         {
                             var item = manager.Find(pair.Key);
                             if (item != null)
-                                item.Shadow = item.Current;
+                                manager.PutShadow(item, item.Current);
                         }
                         else
                         {
