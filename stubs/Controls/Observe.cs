@@ -1,7 +1,7 @@
 // Stand-in for the maker's framework library control Observe (not to be had): a list of the
 // device's variables to watch. Init registers it as a view and registers the items named by the
 // observe objects; each shows in one row with its text, its value and its unit, and a row is
-// refreshed whenever its item changes.
+// refreshed whenever its item changes. Disposed, it leaves the item manager.
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -54,6 +54,15 @@ namespace DRAVEVIO.DTM500.Library
                 list.Items.Add(row);
                 ShowValue(name);
             }
+        }
+
+        /// <summary>A disposed observe control leaves the item manager.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && manager != null)
+                manager.fncUnRegisterView(this);
+            manager = null;
+            base.Dispose(disposing);
         }
 
         private void ShowValue(string name)

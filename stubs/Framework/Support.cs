@@ -79,9 +79,10 @@ namespace DRAVEVIO.DTM500.Library
             return MessageBox.Show(text, caption, buttons, icon, defaultButton);
         }
 
+        /// <summary>The DTM's folder, ending with a separator: callers join file names to it.</summary>
         public string GetInstallationRoot
         {
-            get { return DeviceDescription.DataFolder; }
+            get { return DeviceDescription.DataFolder.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar; }
         }
 
         public CultureInfo GetOSCultureInfo
