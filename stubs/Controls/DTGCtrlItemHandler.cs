@@ -2,6 +2,8 @@
 // DTG controls on a screen to their items. Register makes it a view at the item manager, finds
 // every DTGLabelTextUnit, DTGLblCmbUnit, DTGCheckBox and DTGLabel in the container that names an
 // item, shows the item's value and writes what the user enters back to the item's current value.
+// A DTGTrend that names its item gets the handler's items to sample, with the container as the
+// resource of its captions.
 // It keeps the items the user changed for CommitDataChanges/DiscardDataChanges.
 using System;
 using System.Collections.Generic;
@@ -34,6 +36,7 @@ namespace DRAVEVIO.DTM500.Library
         private IAppletItemManager manager;
         private int viewHandle;
         private DTGSVItems items;
+        private IResource resource;
         private bool showing;
 
         public bool RegisterStatus { get; set; }
@@ -48,6 +51,7 @@ namespace DRAVEVIO.DTM500.Library
             // fncRegisterView calls SetAppletItemManagRef, which gives the view handle.
             manager.fncRegisterView(this);
             items = new DTGSVItems(manager, viewHandle);
+            resource = container as IResource;
             Bind(container);
             RegisterStatus = true;
         }
@@ -102,6 +106,8 @@ namespace DRAVEVIO.DTM500.Library
                     binding = BindCheck((DTGCheckBox)control);
                 else if (control is DTGLabel)
                     binding = BindLabel((DTGLabel)control);
+                else if (control is DTGTrend)
+                    binding = BindTrend((DTGTrend)control);
                 else
                     Bind(control);
                 if (binding != null)
@@ -185,6 +191,16 @@ namespace DRAVEVIO.DTM500.Library
         private Binding BindLabel(DTGLabel control)
         {
             return NewBinding(control, control.ObjectNameLabel, null);
+        }
+
+        private Binding BindTrend(DTGTrend control)
+        {
+            Binding binding = NewBinding(control, control.ObjectNameTrend, null);
+            if (binding == null)
+                return null;
+            control.Sample(items, resource);
+            binding.Detach = () => control.Sample(null, null);
+            return binding;
         }
         #endregion
 

@@ -1,13 +1,19 @@
 // Stand-in for the maker's framework library control DTGTrend (not to be had): a line chart of
-// values over time. Its owner adds the values (AddValue); it draws each series over the last
-// TimeScopeInSeconds, moving on every second, with a grid when DrawGrid is set. The other
-// properties are kept only.
+// values over time. Its owner adds the values (AddValue), or the DTGCtrlItemHandler of its screen
+// hands it the screen's items (Sample) and it samples the items of its trend configuration each
+// second while it is visible. It draws each series over the last TimeScopeInSeconds, moving on
+// every second, with a grid when DrawGrid is set. The other properties are kept only.
+// The trend configuration is read from the DTM's data folder: the file ConfigFilename names when
+// it exists, else the one *Trend.xml file there (the DTM ships its configuration under a name
+// other than the one its screen gives).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
 
 namespace DRAVEVIO.DTM500.Library
 {
@@ -24,6 +30,10 @@ namespace DRAVEVIO.DTM500.Library
         private int timeScope = 60;
         private int xIntervals = 6, yIntervals = 5;
         private readonly Timer timer = new Timer { Interval = 1000 };
+        /// <summary>Sampled series: the item, and its caption id and colour from the trend configuration.</summary>
+        private readonly Dictionary<string, KeyValuePair<string, Color>> configured = new Dictionary<string, KeyValuePair<string, Color>>();
+        private DTGSVItems items;
+        private IResource resource;
 
         public DTGTrend()
         {
@@ -33,8 +43,14 @@ namespace DRAVEVIO.DTM500.Library
             // The time axis moves on every second while the chart is shown.
             timer.Tick += (sender, e) =>
             {
-                if (Visible)
-                    Invalidate();
+                if (!Visible)
+                    return;
+                if (items != null)
+                {
+                    foreach (string item in configured.Keys)
+                        AddValue(item, Convert.ToDouble(items.GetItemCurrentValue(item), CultureInfo.InvariantCulture));
+                }
+                Invalidate();
             };
             timer.Start();
         }
@@ -61,6 +77,37 @@ namespace DRAVEVIO.DTM500.Library
             if (points.Count > MaxPoints)
                 points.RemoveAt(0);
             Invalidate();
+        }
+
+        /// <summary>
+        /// Samples the series of the trend configuration from these items, with captions from the
+        /// resource; null items stop the sampling.
+        /// </summary>
+        internal void Sample(DTGSVItems items, IResource resource)
+        {
+            this.items = items;
+            this.resource = resource;
+            configured.Clear();
+            string folder = DeviceDescription.DataFolder;
+            string path = Path.Combine(folder, ConfigFilename ?? string.Empty);
+            if (!File.Exists(path))
+                path = Directory.GetFiles(folder, "*Trend.xml").FirstOrDefault();
+            if (items == null || path == null)
+                return;
+            var doc = new XmlDocument();
+            doc.Load(path);
+            if (doc.DocumentElement.HasAttribute("timeScopeInSeconds"))
+                TimeScopeInSeconds = int.Parse(doc.DocumentElement.GetAttribute("timeScopeInSeconds"), CultureInfo.InvariantCulture);
+            foreach (XmlElement e in doc.SelectNodes("/Trend/Series"))
+                configured[e.GetAttribute("item")] = new KeyValuePair<string, Color>(e.GetAttribute("caption"), ColorTranslator.FromHtml(e.GetAttribute("color")));
+        }
+
+        /// <summary>The values of a series within the time shown, oldest first.</summary>
+        public double[] ValuesOf(string series)
+        {
+            List<KeyValuePair<DateTime, double>> points;
+            DateTime start = DateTime.Now.AddSeconds(-Math.Max(1, timeScope));
+            return this.series.TryGetValue(series ?? string.Empty, out points) ? points.Where(p => p.Key >= start).Select(p => p.Value).ToArray() : new double[0];
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -107,11 +154,17 @@ namespace DRAVEVIO.DTM500.Library
             using (var border = new Pen(areaColor))
                 g.DrawRectangle(border, area);
 
+            float legendLeft = area.Left + 4;
             for (int s = 0; s < visible.Count; s++)
             {
-                Color color = Palette[s % Palette.Length];
+                // A configured series shows its caption from the resource, in its own colour.
+                KeyValuePair<string, Color> config;
+                bool isConfigured = configured.TryGetValue(visible[s].Name, out config);
+                Color color = isConfigured ? config.Value : Palette[s % Palette.Length];
+                string legend = isConfigured && resource != null ? resource.GetTextFromResource(config.Key) : visible[s].Name;
                 using (var brush = new SolidBrush(color))
-                    g.DrawString(visible[s].Name, Font, brush, area.Left + 4 + s * 90, 2);
+                    g.DrawString(legend, Font, brush, legendLeft, 2);
+                legendLeft += g.MeasureString(legend, Font).Width + 10;
                 var points = visible[s].Points.Select(p => new PointF(
                     area.Left + (float)((p.Key - start).TotalSeconds / Math.Max(1, timeScope) * area.Width),
                     area.Bottom - (float)((p.Value - min) / (max - min) * area.Height))).ToArray();
