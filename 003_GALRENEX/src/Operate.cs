@@ -692,7 +692,10 @@ namespace GALRENEX
             // This culture also parses the mapping and sensor values in NotifyChanged. A code the
             // CultureInfo constructor does not know makes it throw.
             objCurrentCulture = new CultureInfo(e.CountryCode());
-            RefreshStrings();
+            // The tree is built again, so its node texts, which the clicks are matched by, follow
+            // the language; MakeTree refreshes the strings and shows the observe page.
+            radTreeView1.Nodes.Clear();
+            MakeTree();
         }
 
         /// <summary>
