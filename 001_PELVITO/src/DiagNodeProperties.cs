@@ -533,7 +533,8 @@ namespace PELVITO
             if (strObjectValue != null && strObjectValue.Length > 0)
             {
                 objSvItemValue = new DTGSVItem(strObjectValue, DataTypeId.Int32, 0, false);
-                objSvItemValue.ItemType = DTGSVItemType.PrivateSVDItem;
+                // The tree's NotifyChanged raises ValueChanged only for NOTIFicationOnly items.
+                objSvItemValue.ItemType = DTGSVItemType.NOTIFicationOnly;
                 objSvItemValue.ValueChanged += new EventHandler<ValueChangedEventArgs>(objSvItemValue_ValueChanged);
             }
             return true;
