@@ -138,6 +138,10 @@ namespace Frame
                 case "Parameterize":
                     OpenScreen(name, new PELVITO.Parameterize());
                     break;
+                case "Diagnosis":
+                case "Simulation":
+                    OpenScreen(name, new PELVITO.Diagnosis());
+                    break;
                 default:
                     Log(name + ": no screen");
                     break;
