@@ -533,8 +533,7 @@ namespace PELVITO
             if (strObjectValue != null && strObjectValue.Length > 0)
             {
                 objSvItemValue = new DTGSVItem(strObjectValue, DataTypeId.Int32, 0, false);
-                // The tree's NotifyChanged raises ValueChanged only for NOTIFicationOnly items.
-                objSvItemValue.ItemType = DTGSVItemType.NOTIFicationOnly;
+                objSvItemValue.ItemType = DTGSVItemType.PrivateSVDItem;
                 objSvItemValue.ValueChanged += new EventHandler<ValueChangedEventArgs>(objSvItemValue_ValueChanged);
             }
             return true;

@@ -53,9 +53,9 @@ namespace DRAVEVIO.DTM500.Library
 
     public enum DTGSVItemType
     {
-        Normal = 0, SVC_Unspecified = 0, DTG_PV_TYPE = 0, Online = 0, DirectConnection = 0, eDynamisch = 0,
-        PrivateSVDItem = 1, PRIVATE = 1, NOTIFicationOnly = 2, eDBM = 3, RetentiveObject = 4,
-        Record = 5, DTGSVITypeRecord = 5, Sequence = 6, DTGSVITypeSequence = 6
+        Normal = 0, SVC_Unspecified = 0, DTG_PV_TYPE = 0, Online = 0, DirectConnection = 0,
+        PRIVATE = 1, PrivateSVDItem = 2, NOTIFicationOnly = 2, eDBM = 3, RetentiveObject = 4,
+        Record = 5, DTGSVITypeRecord = 5, Sequence = 6, DTGSVITypeSequence = 6, eDynamisch = 6
     }
 
     public enum enmStatusType { OnChange = 0, Cyclic = 1 }
