@@ -9,14 +9,14 @@ namespace DRAVEVIO.DTM500.Library
 {
     internal static class ItemText
     {
-        /// <summary>A value as text: numbers with that many decimals, whole numbers as they are.</summary>
+        /// <summary>A value as text: numbers with that many decimals, or as they are with precision 0; whole numbers as they are.</summary>
         public static string Format(object value, int precision)
         {
             if (value == null)
                 return string.Empty;
             if (value is int[])
                 return string.Join(",", ((int[])value).Select(v => v.ToString(CultureInfo.InvariantCulture)));
-            if (value is double || value is float || value is decimal)
+            if ((value is double || value is float || value is decimal) && precision > 0)
                 return Convert.ToDouble(value, CultureInfo.InvariantCulture).ToString("F" + Math.Max(0, precision).ToString(CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
             return Convert.ToString(value, CultureInfo.InvariantCulture);
         }
