@@ -40,6 +40,11 @@ namespace PELVITO
         private const string ParameterizeSensor1 = "DTM_SENSOR1";
         private const string ParameterizeComMeasurementType = "DTM_COM_MEASURMENT_TYPE";
         /// <summary>
+        /// Resource keys of the user defined curves page's five tables and its CVD coefficients,
+        /// one tree page each, in the order of ShowCurve1..5 and ShowCvdCoeff.
+        /// </summary>
+        private static readonly string[] ParameterizeUserCurves = { "DTM_CURVE1", "DTM_CURVE2", "DTM_CURVE3", "DTM_CURVE4", "DTM_CURVE5", "DTM_CVD_COEFFICIENTS" };
+        /// <summary>
         /// Localized page names. They stay empty until LoadResourceStrings runs in Init, and
         /// ShowControl matches its argument against them.
         /// </summary>
@@ -54,6 +59,7 @@ namespace PELVITO
         private string paraDeviceVarSel = String.Empty;
         private string paraSensor = String.Empty;
         private string paraComMeasurementType = String.Empty;
+        private string[] paraUserCurves = new string[0];
         /// <summary>
         /// Handles of the three FDT applet items. Each stays -1 unless its registration in
         /// SetAppletItemManagRef hands back a value, and the About handler writes through them.
@@ -104,6 +110,7 @@ namespace PELVITO
         private SensorConfiguration sensorConfiguration1;
         private Parameter_Setup parameter_Setup1;
         private Communication communication1;
+        private UserDefinedCurves userDefinedCurves1;
         /// <summary>
         /// True from the fixed-current write in OnSimlnRead until OnSimlnOff releases it.
         /// </summary>
@@ -308,6 +315,13 @@ namespace PELVITO
                             {
                                 this.UpdateDisplay();
                             }
+                            // The curves page follows the connection too. It does not exist yet
+                            // while Init registers this view.
+                            if (this.userDefinedCurves1 != null)
+                            {
+                                this.userDefinedCurves1.CheckAcess(connectState == ConnectState.PhysicallyConnected);
+                                this.userDefinedCurves1.IsFDTLocked(blnFdtLocked, connectState == ConnectState.PhysicallyConnected);
+                            }
                             break;
                         }
                     case "&&private&&CurrentSource":
@@ -384,6 +398,11 @@ namespace PELVITO
                             else
                             {
                                 this.CheckAccess();
+                            }
+                            if (this.userDefinedCurves1 != null)
+                            {
+                                this.userDefinedCurves1.CheckAcess(connectState == ConnectState.PhysicallyConnected);
+                                this.userDefinedCurves1.IsFDTLocked(blnFdtLocked, connectState == ConnectState.PhysicallyConnected);
                             }
                             break;
                         }
@@ -557,11 +576,15 @@ namespace PELVITO
         /// </summary>
         private void RegisterChildGUIs()
         {
-            // Needs objAlwaysView and objSvItems to be set. The two pages are registered with the
+            // Needs objAlwaysView and objSvItems to be set. The pages are registered with the
             // applet item manager and unregistered again in Cleanup.
             this.parameter_Setup1.SetAlwaysViewObject(objAlwaysView);
             this.objSvItems.AppletItemManager.fncRegisterView(this.sensorConfiguration1);
             this.objSvItems.AppletItemManager.fncRegisterView(this.parameter_Setup1);
+            this.userDefinedCurves1.SetAlwaysViewObject(objAlwaysView);
+            this.objSvItems.AppletItemManager.fncRegisterView(this.userDefinedCurves1);
+            this.userDefinedCurves1.CheckAcess(connectState == ConnectState.PhysicallyConnected);
+            this.userDefinedCurves1.IsFDTLocked(blnFdtLocked, connectState == ConnectState.PhysicallyConnected);
         }
 
         /// <summary>
@@ -569,11 +592,12 @@ namespace PELVITO
         /// </summary>
         private void GetAlltheScreens()
         {
-            // The three pages are created hidden and share panelMain, and ShowControl makes one of
-            // them visible at a time. Dock Fill overrides the location and size set here.
+            // The pages are created hidden and share panelMain, and ShowControl makes one of them
+            // visible at a time. Dock Fill overrides the location and size set here.
             sensorConfiguration1 = new SensorConfiguration();
             parameter_Setup1 = new Parameter_Setup();
             communication1 = new Communication();
+            userDefinedCurves1 = new UserDefinedCurves();
             panelMain.AutoScrollPosition = new Point(0,0);
             sensorConfiguration1.BackColor = Color.FromArgb(240, 240, 240);
             sensorConfiguration1.Location = new Point(18, 11);
@@ -604,6 +628,10 @@ namespace PELVITO
             this.panelMain.Controls.Add(sensorConfiguration1);
             this.panelMain.Controls.Add(parameter_Setup1);
             this.panelMain.Controls.Add(communication1);
+
+            userDefinedCurves1.Dock = DockStyle.Fill;
+            this.userDefinedCurves1.Visible = false;
+            this.panelMain.Controls.Add(userDefinedCurves1);
         }
 
         /// <summary>
@@ -1044,6 +1072,7 @@ namespace PELVITO
                 {
                     this.objSvItems.AppletItemManager.fncUnRegisterView(this.parameter_Setup1);
                     this.objSvItems.AppletItemManager.fncUnRegisterView(this.sensorConfiguration1);
+                    this.objSvItems.AppletItemManager.fncUnRegisterView(this.userDefinedCurves1);
                     this.objSvItems.AppletItemManager.fncUnRegisterView(this);
                     this.objSvItems.Dispose();
                     this.objSvItems = null;
@@ -1179,6 +1208,8 @@ namespace PELVITO
             try
             {
                 this.strControlName = controlName;
+                // The curves page is hidden unless its own branch below shows it.
+                this.userDefinedCurves1.Visible = false;
                 if (controlName.Equals(paraOverview))
                 {
                     // Scroll is reset so the newly shown page starts at its top.
@@ -1289,6 +1320,46 @@ namespace PELVITO
                     this.panelOverview.Visible = false;
                     this.sensorConfiguration1.Visible = false;
                     this.parameter_Setup1.Visible = false;
+                }
+                else if (Array.IndexOf(paraUserCurves, controlName) > -1)
+                {
+                    // One page holds the five tables and the CVD coefficients; the name picks
+                    // which of them it shows.
+                    panelMain.AutoScrollPosition = new Point(0, 0);
+                    this.UpdateDisplay();
+                    this.userDefinedCurves1.Visible = true;
+                    this.userDefinedCurves1.BringToFront();
+                    this.panelOverview.Visible = false;
+                    this.sensorConfiguration1.Visible = false;
+                    this.parameter_Setup1.Visible = false;
+                    this.communication1.Visible = false;
+                    switch (Array.IndexOf(paraUserCurves, controlName))
+                    {
+                        case 0:
+                            userDefinedCurves1.RefreshStringsCurve1(objAlwaysView);
+                            userDefinedCurves1.ShowCurve1();
+                            break;
+                        case 1:
+                            userDefinedCurves1.RefreshStringsCurve2(objAlwaysView);
+                            userDefinedCurves1.ShowCurve2();
+                            break;
+                        case 2:
+                            userDefinedCurves1.RefreshStringsCurve3(objAlwaysView);
+                            userDefinedCurves1.ShowCurve3();
+                            break;
+                        case 3:
+                            userDefinedCurves1.RefreshStringsCurve4(objAlwaysView);
+                            userDefinedCurves1.ShowCurve4();
+                            break;
+                        case 4:
+                            userDefinedCurves1.RefreshStringsCurve5(objAlwaysView);
+                            userDefinedCurves1.ShowCurve5();
+                            break;
+                        default:
+                            userDefinedCurves1.RefreshStringsCvdCoeff(objAlwaysView);
+                            userDefinedCurves1.ShowCvdCoeff();
+                            break;
+                    }
                 }
                 // Only the direct children of the root are searched. A name without a matching
                 // node leaves the highlight where it was.
@@ -1417,6 +1488,10 @@ namespace PELVITO
                     {
                         this.ShowControl(paraCommunication);
                     }
+                    else if (Array.IndexOf(paraUserCurves, e.Node.Text) > -1)
+                    {
+                        this.ShowControl(e.Node.Text);
+                    }
                 }
             }
             catch (NullReferenceException ex)
@@ -1499,6 +1574,10 @@ namespace PELVITO
                 this.dtglblWindowName.Text = objAlwaysView.LoadResString("DTM_PARAMETERIZE") + objAlwaysView.LoadResString("DTM_SEPERATOR") + objAlwaysView.LoadResString(ParameterizeCommunication) + strConnectState;
                 this.communication1.RefreshStrings(objAlwaysView);
             }
+            else if (Array.IndexOf(paraUserCurves, strControlName) > -1)
+            {
+                this.dtglblWindowName.Text = objAlwaysView.LoadResString("DTM_PARAMETERIZE") + objAlwaysView.LoadResString("DTM_SEPERATOR") + strControlName + strConnectState;
+            }
         }
 
         /// <summary>
@@ -1537,6 +1616,7 @@ namespace PELVITO
             paraSensor = objAlwaysView.LoadResString(ParameterizeSensor);
             paraComMeasurementType = objAlwaysView.LoadResString(ParameterizeComMeasurementType);
             paraDeviceVarSel = objAlwaysView.LoadResString(ParameterizeDeviceVarSel);
+            paraUserCurves = Array.ConvertAll(ParameterizeUserCurves, objAlwaysView.LoadResString);
         }
 
         /// <summary>
