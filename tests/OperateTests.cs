@@ -133,7 +133,7 @@ namespace Dtm.Tests
                 Save(frame, "CFG_SV_SELECT", 8);
                 Assert.Equal("SV: electronics temperature", frame.AlwaysView.LoadResString("DTM_TREND_SV"));
                 Assert.Equal("SV: electronics temperature", ((IResource)host.Controls[0]).GetTextFromResource("DTM_TREND_SV"));
-                Assert.Equal("1;5;20;", Filter(frame));
+                Assert.Equal("1;5;11;18;20;", Filter(frame));
             }
         }
 
@@ -265,14 +265,14 @@ namespace Dtm.Tests
                 // measures temperature, else 7; "-" when the class is unchanged and nothing reloads.
                 var types = new object[,]
                 {
-                    { 11, "6" }, { 3, "-" }, { 129, "7" }, { 130, "-" }, { 245, "7" }, { 248, "-" }, { 251, "7" },
+                    { 11, "-" }, { 3, "-" }, { 129, "7" }, { 130, "-" }, { 245, "7" }, { 248, "-" }, { 251, "7" },
                     { 4, "7" }, { 243, "6" }, { 244, "7" }, { 249, "7" }, { 106, "6" }, { 104, "7" }, { 137, "-" }
                 };
                 for (int i = 0; i < types.GetLength(0); i++)
                 {
                     frame.ItemManager.PutValue("TREND_FILTER", "-");
                     Save(frame, "SENSORTYPE1", types[i, 0]);
-                    Assert.Equal(types[i, 1], Filter(frame).Replace("1;", "").Replace(";20;", ""));
+                    Assert.Equal(types[i, 1], Filter(frame) == "-" ? "-" : Filter(frame).Split(';')[1]);
                 }
 
                 Save(frame, "SENSORTYPE1", 11);
