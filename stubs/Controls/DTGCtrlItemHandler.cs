@@ -1,8 +1,9 @@
 // Stand-in for the maker's framework library control DTGCtrlItemHandler (not to be had): binds the
 // DTG controls on a screen to their items. Register makes it a view at the item manager, finds
-// every DTGLabelTextUnit, DTGLblCmbUnit, DTGCheckBox and DTGLabel in the container that names an
-// item, shows the item's value and writes what the user enters back to the item's current value.
-// It keeps the items the user changed for CommitDataChanges/DiscardDataChanges.
+// every DTGLabelTextUnit, DTGLblCmbUnit, DTGCheckBox and DTGLabel in the container (and in the
+// pages added to it later) that names an item, shows the item's value and writes what the user
+// enters back to the item's current value. It keeps the items the user changed for
+// CommitDataChanges/DiscardDataChanges.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -29,6 +30,8 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         private readonly List<Binding> bindings = new List<Binding>();
+        /// <summary>The containers whose controls added later are bound too (a page a screen adds).</summary>
+        private readonly List<Control> followed = new List<Control>();
         /// <summary>The items the user changed, with their value from before the first change.</summary>
         private readonly Dictionary<string, object> changed = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         private IAppletItemManager manager;
@@ -57,6 +60,9 @@ namespace DRAVEVIO.DTM500.Library
             foreach (Binding binding in bindings)
                 binding.Detach();
             bindings.Clear();
+            foreach (Control container in followed)
+                container.ControlAdded -= OnControlAdded;
+            followed.Clear();
             if (items != null)
                 items.Dispose();
             if (manager != null)
@@ -91,25 +97,36 @@ namespace DRAVEVIO.DTM500.Library
         #region Binding
         private void Bind(Control container)
         {
+            container.ControlAdded += OnControlAdded;
+            followed.Add(container);
             foreach (Control control in container.Controls)
+                BindOne(control);
+        }
+
+        private void BindOne(Control control)
+        {
+            Binding binding = null;
+            if (control is DTGLabelTextUnit)
+                binding = BindText((DTGLabelTextUnit)control);
+            else if (control is DTGLblCmbUnit)
+                binding = BindCombo((DTGLblCmbUnit)control);
+            else if (control is DTGCheckBox)
+                binding = BindCheck((DTGCheckBox)control);
+            else if (control is DTGLabel)
+                binding = BindLabel((DTGLabel)control);
+            else
+                Bind(control);
+            if (binding != null)
             {
-                Binding binding = null;
-                if (control is DTGLabelTextUnit)
-                    binding = BindText((DTGLabelTextUnit)control);
-                else if (control is DTGLblCmbUnit)
-                    binding = BindCombo((DTGLblCmbUnit)control);
-                else if (control is DTGCheckBox)
-                    binding = BindCheck((DTGCheckBox)control);
-                else if (control is DTGLabel)
-                    binding = BindLabel((DTGLabel)control);
-                else
-                    Bind(control);
-                if (binding != null)
-                {
-                    bindings.Add(binding);
-                    ShowValue(binding);
-                }
+                bindings.Add(binding);
+                ShowValue(binding);
             }
+        }
+
+        /// <summary>A control added to the screen after Register (a page) is bound as it comes.</summary>
+        private void OnControlAdded(object sender, ControlEventArgs e)
+        {
+            BindOne(e.Control);
         }
 
         /// <summary>Registers the item; false when there is no such item.</summary>

@@ -1,7 +1,8 @@
 // Stand-in for the applet item manager of the maker's framework library (not to be had). It holds
 // every item of the device description with its current value (the DTM's), shadow value (the
 // device's as last read), old value and registrations; hands out item handles per view; calls
-// NotifyChanged on every view registered on an item when it changes; runs sequences and their
+// NotifyChanged on every view registered on an item when it changes (and on a view it registers,
+// for each item the view registered, with the item's current value); runs sequences and their
 // records against the device stand-in; keeps the DTM's menus for the frame.
 using System;
 using System.Collections.Generic;
@@ -241,6 +242,9 @@ namespace DRAVEVIO.DTM500.Library
             int handle = nextViewHandle++;
             views[handle] = view;
             view.SetAppletItemManagRef(handle, this);
+            // The new view is told the current value of each item it registered.
+            foreach (var item in itemsByHandle.Skip(1).Where(i => i.Views.ContainsKey(handle)).ToList())
+                view.NotifyChanged(item.Handle, false, 0, item.Views[handle]);
             return GeneralCodes.OK;
         }
 
