@@ -22,6 +22,7 @@ namespace Frame
         public const string MENU_STATE_CONNECT = "&&Menu_State&&Connect";
         public const string COUNTRY_CODE = "&&private&&CountryCode";
         public const string USER_LEVEL = "&&private&&UserLevel";
+        public const string CURRENT_SOURCE = "&&private&&CurrentSource";
 
         private readonly MenuStrip menuStrip = new MenuStrip();
         private readonly ToolStripMenuItem dtmMenu = new ToolStripMenuItem("DTM");
@@ -88,6 +89,8 @@ namespace Frame
             ItemManager.fncRegisterView(AlwaysView);
             ItemManager.PutValue(COUNTRY_CODE, 1033);
             ItemManager.PutValue(USER_LEVEL, (int)SV4USER.MAINTENANCE);
+            // The screens work on the instance dataset until the user switches to the device.
+            ItemManager.PutValue(CURRENT_SOURCE, (int)DataSource.DATABASE);
             Log("DTM started");
         }
 

@@ -20,7 +20,8 @@ namespace DRAVEVIO.DTM500.Library
 
     public enum DatasetComparisonStatusFlag { DatasetMatchPerfect = 0, EQUAL = 0, DatasetMismatch = 1, NOT_EQUAL = 1 }
 
-    public enum DataSource { Temporary = 0, DEVICE = 1, DATABASE = 2 }
+    /// <summary>Value of the &amp;&amp;private&amp;&amp;CurrentSource item: 2 is the device's data (001/Parameterize.cs).</summary>
+    public enum DataSource { Temporary = 0, DATABASE = 1, DEVICE = 2 }
 
     /// <summary>Data state of a control or item; ExternalCause is also a state-info bit.</summary>
     public enum DataState { Clean = 0, COMMITED = 0, Modified = 1, BEFORE_COMMITED = 1, INVALID = 2, ExternalCause = 32 }
