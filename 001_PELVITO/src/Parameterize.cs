@@ -572,6 +572,9 @@ namespace PELVITO
             // The three pages are created hidden and share panelMain, and ShowControl makes one of
             // them visible at a time. Dock Fill overrides the location and size set here.
             sensorConfiguration1 = new SensorConfiguration();
+            // The page raises this whenever it shows or hides its drift monitoring group; the
+            // group lives on the page, so the host has nothing more to do with it.
+            sensorConfiguration1.OnDriftChanged += delegate { };
             parameter_Setup1 = new Parameter_Setup();
             communication1 = new Communication();
             panelMain.AutoScrollPosition = new Point(0,0);
@@ -1934,10 +1937,14 @@ namespace PELVITO
 
         private void objAlwaysView_OnCultureChanged(object sender, CultureArgs e)
         {
-            // Strings are refreshed before the culture object is replaced. The new culture applies
-            // to later number conversions and comparisons.
-            this.RefreshStrings();
-            this.UpdateDisplay();
+            // The page names and the tree's node texts, which ShowControl, UpdateDisplay and the
+            // clicks match, follow the language, and the page shown is shown again under its new
+            // name. The new culture applies to later number conversions and comparisons.
+            string strPage = sensorConfiguration1.Visible ? ParameterizeSensorConfig : parameter_Setup1.Visible ? ParameterizeParameterSetup : communication1.Visible ? ParameterizeCommunication : ParameterizeOverview;
+            this.LoadResourceStrings();
+            this.radTreeView1.Nodes.Clear();
+            this.MakeTree();
+            this.ShowControl(objAlwaysView.LoadResString(strPage));
             this.objCurrentCultureInfo = new System.Globalization.CultureInfo(e.CountryCode());
         }
         #endregion
