@@ -218,6 +218,17 @@ namespace Frame
             return control;
         }
 
+        /// <summary>Closing the frame closes the DTM's screens first.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                foreach (var host in Screens.Values.ToList())
+                    host.Close();
+            }
+            base.Dispose(disposing);
+        }
+
         /// <summary>The DTM asks to close the screen of that invoke id.</summary>
         public void CloseScreen(string invokeId)
         {

@@ -22,8 +22,6 @@ namespace Dtm.Tests
             frame.Show();
             frame.OpenMenu("Operate");
             Form host = frame.Screens.Values.Single();
-            // Closed with the frame: a window left open breaks the end of the test run under Mono.
-            frame.Disposed += (sender, e) => { if (!host.IsDisposed) host.Close(); };
             return host;
         }
 
