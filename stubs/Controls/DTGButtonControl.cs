@@ -42,25 +42,25 @@ namespace DRAVEVIO.DTM500.Library
         public string Button1Text
         {
             get { return buttons[0].Text; }
-            set { buttons[0].Text = value; }
+            set { buttons[0].Text = ResourceServer.TextOf(value); }
         }
 
         public string Button2Text
         {
             get { return buttons[1].Text; }
-            set { buttons[1].Text = value; }
+            set { buttons[1].Text = ResourceServer.TextOf(value); }
         }
 
         public string Button3Text
         {
             get { return buttons[2].Text; }
-            set { buttons[2].Text = value; }
+            set { buttons[2].Text = ResourceServer.TextOf(value); }
         }
 
         public string Button4Text
         {
             get { return buttons[3].Text; }
-            set { buttons[3].Text = value; }
+            set { buttons[3].Text = ResourceServer.TextOf(value); }
         }
 
         public bool Button1Enabled

@@ -52,7 +52,7 @@ namespace DRAVEVIO.DTM500.Library
         public string CheckBoxText
         {
             get { return checkBox.Text; }
-            set { checkBox.Text = value; }
+            set { checkBox.Text = ResourceServer.TextOf(value); }
         }
 
         public CheckState CheckState

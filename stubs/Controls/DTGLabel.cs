@@ -27,14 +27,14 @@ namespace DRAVEVIO.DTM500.Library
         public string Caption
         {
             get { return label.Text; }
-            set { label.Text = value; }
+            set { label.Text = ResourceServer.TextOf(value); }
         }
 
         /// <summary>The label's text, the same as Caption.</summary>
         public override string Text
         {
             get { return label.Text; }
-            set { label.Text = value; }
+            set { label.Text = ResourceServer.TextOf(value); }
         }
 
         public string LabelTextID { get; set; }

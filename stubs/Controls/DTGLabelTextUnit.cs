@@ -53,14 +53,14 @@ namespace DRAVEVIO.DTM500.Library
         public string CaptionLabel
         {
             get { return label.Text; }
-            set { label.Text = value; }
+            set { label.Text = ResourceServer.TextOf(value); }
         }
 
         /// <summary>The caption, the same as CaptionLabel.</summary>
         public override string Text
         {
             get { return label.Text; }
-            set { label.Text = value; }
+            set { label.Text = ResourceServer.TextOf(value); }
         }
 
         public string CaptionUnit

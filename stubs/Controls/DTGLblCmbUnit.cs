@@ -54,7 +54,7 @@ namespace DRAVEVIO.DTM500.Library
         public string CaptionLabel
         {
             get { return label.Text; }
-            set { label.Text = value; }
+            set { label.Text = ResourceServer.TextOf(value); }
         }
 
         public string CaptionUnit

@@ -143,6 +143,12 @@ namespace DRAVEVIO.DTM500.Library
             return resourceId;
         }
 
+        /// <summary>The text a control shows for a text id it was given (the id itself where there is none).</summary>
+        internal static string TextOf(string resourceId)
+        {
+            return new ResourceServer().GetString(resourceId);
+        }
+
         /// <summary>A blank icon: the DTM's art is not part of its source.</summary>
         public Icon GetIcon(string resourceId)
         {
