@@ -2017,9 +2017,11 @@ namespace PELVITO
 
         private void objAlwaysView_OnCultureChanged(object sender, CultureArgs e)
         {
-            // The page names and the tree's node texts, which ShowControl, UpdateDisplay and the
-            // clicks match, follow the language, and the page shown is shown again under its new
-            // name. The new culture applies to later number conversions and comparisons.
+            // Strings are refreshed before the culture object is replaced. The new culture applies
+            // to later number conversions and comparisons. The page names and the tree's node
+            // texts, which ShowControl, UpdateDisplay and the clicks match, follow the language,
+            // and the page shown is shown again under its new name.
+            this.RefreshStrings();
             string strPage = sensorConfiguration1.Visible ? ParameterizeSensorConfig : parameter_Setup1.Visible ? ParameterizeParameterSetup : communication1.Visible ? ParameterizeCommunication : ParameterizeOverview;
             this.LoadResourceStrings();
             this.radTreeView1.Nodes.Clear();
