@@ -37,6 +37,7 @@ namespace Frame
             ItemManager.MenusChanged += (s, e) => ShowMenus();
             ItemManager.ValueChanged += OnValueChanged;
             ItemManager.CloseActivex = CloseScreen;
+            ItemManager.ConnectRequest = parameter => Connect();
             Screens = new Dictionary<string, Form>();
             AuditTrail = new List<string>();
 

@@ -67,8 +67,6 @@ namespace DRAVEVIO.DTM500.Library
         public event Action<AppletItem> ValueChanged;
         /// <summary>Raised when a menu is added or its state changes.</summary>
         public event EventHandler MenusChanged;
-        /// <summary>The frame's handler for fncStartFormbyRef: the form name and the view.</summary>
-        public Func<string, IView, GeneralCodes> StartForm { get; set; }
 
         private AppletItem AddItem(string name, string type, int group, DTGSVItemType kind, object value)
         {
@@ -286,7 +284,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public GeneralCodes fncStartFormbyRef(ref IView view, string formName)
         {
-            return StartForm != null ? StartForm(formName, view) : GeneralCodes.OK;
+            return GeneralCodes.OK;
         }
 
         public GeneralCodes fncRegisterViewAtAppletItem(string itemName, bool shadow, int viewHandle, ref int appletItemHandle, int userLong, short cycleTime)
