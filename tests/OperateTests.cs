@@ -9,6 +9,7 @@ using Frame;
 using GALRENEX;
 using Microsoft.Win32;
 using Xunit;
+using static Dtm.Tests.Ui;
 
 namespace Dtm.Tests
 {
@@ -17,40 +18,12 @@ namespace Dtm.Tests
     {
         private const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
-        private static Form Open(FrameWindow frame)
-        {
-            frame.Show();
-            frame.OpenMenu("Operate");
-            Form host = frame.Screens.Values.Single();
-            return host;
-        }
-
-        private static T Find<T>(Control parent, string name = null) where T : Control
-        {
-            foreach (Control child in parent.Controls)
-            {
-                T found = child is T && (name == null || child.Name == name) ? (T)child : Find<T>(child, name);
-                if (found != null)
-                    return found;
-            }
-            return null;
-        }
+        private static Form Open(FrameWindow frame) => Ui.Open(frame, "Operate");
 
         private static string[] Tree(Form host)
         {
             TreeNode root = Find<TreeView>(host).Nodes.Cast<TreeNode>().Single();
             return new[] { root.Text }.Concat(root.Nodes.Cast<TreeNode>().Select(n => n.Text)).ToArray();
-        }
-
-        /// <summary>The user clicks the tree node of that text (mouse down and up on it).</summary>
-        private static void Click(Form host, string text)
-        {
-            var tree = Find<TreeView>(host);
-            Application.DoEvents();
-            var node = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == text);
-            var e = new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 3, node.Bounds.Y + 3, 0);
-            typeof(Control).GetMethod("OnMouseDown", Hidden).Invoke(tree, new object[] { e });
-            typeof(Control).GetMethod("OnMouseUp", Hidden).Invoke(tree, new object[] { e });
         }
 
         /// <summary>F1: the help message Windows sends the screen (Mono sends none).</summary>

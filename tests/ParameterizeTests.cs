@@ -10,6 +10,7 @@ using GALRENEX;
 using Microsoft.Win32;
 using PELVITO;
 using Xunit;
+using static Dtm.Tests.Ui;
 
 namespace Dtm.Tests
 {
@@ -19,39 +20,9 @@ namespace Dtm.Tests
         private const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         private static readonly string[] Sensor1 = { "dtgLCUconnection1", "dtgLTUwireResistance1", "dtgLCUcoldJunction1", "dtgLTUColdJuncTemp1" };
 
-        private static Form Open(FrameWindow frame)
-        {
-            frame.Show();
-            frame.OpenMenu("Parameterize");
-            Form host = frame.Screens.Values.Single();
-            return host;
-        }
-
-        private static T Find<T>(Control parent, string name = null) where T : Control
-        {
-            foreach (Control child in parent.Controls)
-            {
-                T found = child is T && (name == null || child.Name == name) ? (T)child : Find<T>(child, name);
-                if (found != null)
-                    return found;
-            }
-            return null;
-        }
-
-        private static void Raise(object control, Type type, string method, EventArgs e) => type.GetMethod(method, Hidden, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+        private static Form Open(FrameWindow frame) => Ui.Open(frame, "Parameterize");
 
         private static ToolStripItem Tool(Form host, string name) => Find<ToolStrip>(host, "HeaderBarToolStrip").Items["HeaderBarToolStrip" + name + "Button"];
-
-        private static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
-
-        private static void Click(Form host, string text)
-        {
-            Application.DoEvents();
-            TreeNode node = Nodes(Find<TreeView>(host).Nodes).First(n => n.Text == text);
-            var e = new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 3, node.Bounds.Y + 3, 0);
-            Raise(node.TreeView, typeof(Control), "OnMouseDown", e);
-            Raise(node.TreeView, typeof(Control), "OnMouseUp", e);
-        }
 
         private static void Pick(Form host, string name, string text)
         {
