@@ -22,9 +22,6 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>The device answers this many requests with "busy" before it answers again.</summary>
         public int BusyAnswers { get; set; }
 
-        /// <summary>Requests the device answered, for a look at the traffic.</summary>
-        public int Requests { get; private set; }
-
         public HartDevice(DeviceDescription dd)
         {
             foreach (var def in dd.Items.Values)
@@ -84,7 +81,6 @@ namespace DRAVEVIO.DTM500.Library
 
         private int Answer()
         {
-            Requests++;
             if (BusyAnswers > 0)
             {
                 BusyAnswers--;
