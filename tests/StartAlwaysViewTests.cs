@@ -193,10 +193,10 @@ namespace Dtm.Tests
                 frame.LoadFromDevice();
                 var same = frame.CompareOnlineDiagnosisDataset();
                 Assert.Equal(DatasetComparisonStatusFlag.DatasetMatchPerfect.ToString(), same.Flag);
-                frame.ItemManager.PutValue("PRIMARY_DAMP", 9.0);
+                frame.Device["SENSORTYPE1"] = 63;
                 var differ = frame.CompareOnlineDiagnosisDataset();
                 Assert.Equal(DatasetComparisonStatusFlag.DatasetMismatch.ToString(), differ.Flag);
-                Assert.Contains(differ.StatusInfo, i => i.name == "PRIMARY_DAMP");
+                Assert.Contains(differ.StatusInfo, i => i.name == "SENSORTYPE1");
             }
         }
 
@@ -207,8 +207,6 @@ namespace Dtm.Tests
             {
                 foreach (var item in frame.ItemManager.Description.Items.Keys.Where(n => n.Contains("DIAGNOSIS_A") || n.Contains("DIAGNOSIS_B")))
                     frame.Device[item] = 255;
-                frame.OpenMenu("LoadFromDevice");
-                frame.ItemManager.Sequences.Start("READ_DIAG_INFO");
                 var status = frame.GetOnlineDeviceStatus();
                 Assert.Equal(DeviceStatusFlag.StatusInformationPresent.ToString(), status.Flag);
                 Assert.Equal(80, status.StatusInfo.Count(i => i.name != null));

@@ -191,6 +191,18 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
+        /// <summary>
+        /// An item of the device asked for as DirectConnection or Online while the device is
+        /// connected: its shadow value is read from the device first.
+        /// </summary>
+        public void ReadDirect(string name, DTGSVItemType itemType)
+        {
+            var item = Find(name);
+            if ((itemType == DTGSVItemType.DirectConnection || itemType == DTGSVItemType.Online) && item != null && item.Kind == DTGSVItemType.Normal
+                && Convert.ToInt32(GetValue("&&private&&Connect", false)) == (int)ConnectState.ConnectionOn)
+                Sequences.Read(item);
+        }
+
         private static bool SameValue(object a, object b)
         {
             if (a is int[] || b is int[])

@@ -97,6 +97,8 @@ namespace DRAVEVIO.DTM500.Library
         public bool Register(DTGSVItem item)
         {
             int handle = 0;
+            if (item != null)
+                Manager.ReadDirect(item.ItemName, item.ItemType);
             if (item == null || AppletItemManager.fncRegisterViewAtAppletItem(item.ItemName, item.Shadow, viewHandle, ref handle, 0, 0) != GeneralCodes.OK)
                 return false;
             var appletItem = Manager.Find(handle);
@@ -157,6 +159,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public object GetItemCurrentValue(string itemName, bool shadow, DTGSVItemType itemType)
         {
+            Manager.ReadDirect(itemName, itemType);
             return Manager.GetValue(itemName, shadow);
         }
 

@@ -54,7 +54,7 @@ namespace DRAVEVIO.DTM500.Library
 
     public enum DTGSVItemType
     {
-        Normal = 0, SVC_Unspecified = 0, DTG_PV_TYPE = 0, Online = 0, DirectConnection = 0,
+        Normal = 0, SVC_Unspecified = 0, DTG_PV_TYPE = 0, Online = 7, DirectConnection = 8,
         PRIVATE = 1, PrivateSVDItem = 2, NOTIFicationOnly = 2, eDBM = 3, RetentiveObject = 4,
         Record = 5, DTGSVITypeRecord = 5, Sequence = 6, DTGSVITypeSequence = 6, eDynamisch = 6
     }

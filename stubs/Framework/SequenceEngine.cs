@@ -3,8 +3,11 @@
 // of the sequence's item (ACTIVE_READ / ACTIVE_WRITE / ACTIVE_ADJUST / OK / ABORTED), and a record
 // that fails sets its record item to a communication error and waits for the view's DoAction.
 // Work is queued: a sequence started while another runs starts after it.
+// An item read on its own (a direct-connection or online item) goes through the read record that
+// holds it, into the item's shadow value.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace DRAVEVIO.DTM500.Library
 {
@@ -67,6 +70,18 @@ namespace DRAVEVIO.DTM500.Library
         {
             int[] response;
             return responses.TryGetValue(recordName, out response) ? (int[])response.Clone() : new int[3];
+        }
+
+        /// <summary>Reads one item through the read record that holds it into the item's shadow value.</summary>
+        public void Read(AppletItem item)
+        {
+            var record = manager.Description.Records.Values.FirstOrDefault(r => !r.Write && r.Items.Contains(item.Name, StringComparer.OrdinalIgnoreCase));
+            if (record == null)
+                return;
+            var values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            object value;
+            if (manager.Device.Read(record, values)[1] == 0 && values.TryGetValue(item.Name, out value))
+                manager.PutShadow(item, DeviceDescription.ConvertTo(item.Type, value));
         }
 
         private void Enqueue(Action action)
