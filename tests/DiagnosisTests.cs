@@ -41,12 +41,9 @@ namespace Dtm.Tests
             return (Timer)typeof(PELVITO.DiagnosisTree).GetField("tmrDiagTree", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(diagnosisTree);
         }
 
-        /// <summary>Sets device values, reads them with READ_DIAG_INFO and lets the refresh timer tick once (shortened).</summary>
-        private static void ReadAndRefresh(FrameWindow frame, RadTreeView tree, params object[] nameValues)
+        /// <summary>Lets the refresh timer tick once (shortened).</summary>
+        private static void Refresh(RadTreeView tree)
         {
-            for (int i = 0; i < nameValues.Length; i += 2)
-                frame.Device[(string)nameValues[i]] = nameValues[i + 1];
-            frame.AlwaysView.StartSequence("READ_DIAG_INFO", false);
             int ticks = 0;
             var timer = RefreshTimer(tree.Parent.Parent);
             ElapsedEventHandler count = (s, e) => ticks++;
@@ -59,8 +56,11 @@ namespace Dtm.Tests
             timer.Interval = 10000;
         }
 
-        private static Form Open(FrameWindow frame, string menu, out RadTreeView tree)
+        /// <summary>The device reports these values; the screen of that menu opens.</summary>
+        private static Form Open(FrameWindow frame, string menu, out RadTreeView tree, params object[] nameValues)
         {
+            for (int i = 0; i < nameValues.Length; i += 2)
+                frame.Device[(string)nameValues[i]] = nameValues[i + 1];
             frame.OpenMenu(menu);
             var host = frame.Screens.Values.Single();
             tree = Find<RadTreeView>(host);
@@ -73,7 +73,7 @@ namespace Dtm.Tests
             using (var frame = Start.Connected())
             {
                 RadTreeView tree;
-                var host = Open(frame, "Diagnosis", out tree);
+                var host = Open(frame, "Diagnosis", out tree, "Open_line_Sensor1", 1);
                 var root = tree.Nodes[0];
                 var diagnosisTree = tree.Parent.Parent;
                 Assert.False(tree.CheckBoxes);
@@ -83,7 +83,7 @@ namespace Dtm.Tests
                 Assert.Equal(10000, RefreshTimer(diagnosisTree).Interval);
                 Assert.True(RefreshTimer(diagnosisTree).Enabled);
 
-                ReadAndRefresh(frame, tree, "Open_line_Sensor1", 1);
+                Refresh(tree);
 
                 var condition = Node(root, "Open line sensor 1");
                 Assert.True(condition.Visible);
@@ -118,6 +118,7 @@ namespace Dtm.Tests
                 ((Button)host.Controls.Find("btnCommit", true).Single()).PerformClick();
                 Assert.Equal(true, frame.ItemManager.GetValue("DIAG_ENABLE_OPEN_LINE_S1", false));
                 Assert.Equal(false, frame.ItemManager.GetValue("DIAG_ENABLE_LEADS_S1", false));
+                Assert.Equal(true, frame.Device["DIAG_ENABLE_OPEN_LINE_S1"]);
                 Assert.Equal(2, condition.ImageIndex);
 
                 ((Button)host.Controls.Find("btnDiscard", true).Single()).PerformClick();
@@ -132,17 +133,20 @@ namespace Dtm.Tests
             using (var frame = Start.Connected())
             {
                 RadTreeView tree;
-                var host = Open(frame, "Diagnosis", out tree);
+                var host = Open(frame, "Diagnosis", out tree, "Open_line_Sensor1", 1, "Leads_resistance_too_high_Sensor1", 1, "Low_supply_voltage", 1);
                 var root = tree.Nodes[0];
 
-                ReadAndRefresh(frame, tree, "Open_line_Sensor1", 1, "Leads_resistance_too_high_Sensor1", 1, "Low_supply_voltage", 1);
+                Refresh(tree);
                 Assert.Equal(6, Node(root, "nodeSensor").ImageIndex);
                 Assert.Equal(3, Node(root, "nodeInstallation").ImageIndex);
                 Assert.Equal(4, Node(root, "nodeOperatingConditions").ImageIndex);
                 Assert.Equal(6, root.ImageIndex);
                 Assert.Equal("Health : Failure", root.Text);
 
-                ReadAndRefresh(frame, tree, "Open_line_Sensor1", 0);
+                host.Close();
+                host = Open(frame, "Diagnosis", out tree, "Open_line_Sensor1", 0);
+                root = tree.Nodes[0];
+                Refresh(tree);
                 Assert.False(Node(root, "Open line sensor 1").Visible);
                 Assert.Equal(2, Node(root, "nodeSensor").ImageIndex);
                 Assert.Equal(4, root.ImageIndex);
@@ -158,13 +162,13 @@ namespace Dtm.Tests
             using (var frame = Start.Connected())
             {
                 RadTreeView tree;
-                var host = Open(frame, "Diagnosis", out tree);
+                var host = Open(frame, "Diagnosis", out tree, "Low_supply_voltage", 1);
                 frame.Disconnect();
-                ReadAndRefresh(frame, tree, "Low_supply_voltage", 1);
+                Refresh(tree);
                 Assert.False(Node(tree.Nodes[0], "Low supply voltage").Visible);
 
                 frame.Connect();
-                ReadAndRefresh(frame, tree);
+                Refresh(tree);
                 Assert.True(Node(tree.Nodes[0], "Low supply voltage").Visible);
                 host.Close();
             }

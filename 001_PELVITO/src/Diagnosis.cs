@@ -23,6 +23,8 @@ namespace PELVITO
         /// model; the file is shipped under this name instead.
         /// </summary>
         private const string CONFIG_FILE_NAME = "DiagnosisConfig.xml";
+        /// <summary>Reads the conditions the device reports.</summary>
+        private const string SEQ_READ_DIAG_INFO = "READ_DIAG_INFO";
         #endregion
 
         #region Member Variables
@@ -48,7 +50,7 @@ namespace PELVITO
         #region IDtmActiveXControl
         /// <summary>
         /// Creates the tree, registers it (so SetAppletItemManagRef runs before Initialize),
-        /// loads the configuration and starts the 10 s refresh.
+        /// loads the configuration, starts the 10 s refresh and reads the device's conditions.
         /// </summary>
         bool IDtmActiveXControl.Init(string invokeId, string functionCall, IDtm dtm)
         {
@@ -79,6 +81,7 @@ namespace PELVITO
             objDiagnosisTree.ConfigFileName = CONFIG_FILE_NAME;
             objDiagnosisTree.Initialize(objAlwaysView, controlType);
             objDiagnosisTree.EnableTimer(true);
+            objAlwaysView.StartSequence(SEQ_READ_DIAG_INFO, false);
             return true;
         }
 
@@ -97,7 +100,10 @@ namespace PELVITO
         #endregion
 
         #region Simulation Buttons
-        /// <summary>Commit writes the check states to the enable items, discard restores them.</summary>
+        /// <summary>
+        /// Commit writes the check states to the enable items and the device, discard restores
+        /// them.
+        /// </summary>
         private void AddButtons()
         {
             Panel pnlButtons = new Panel();
@@ -108,7 +114,11 @@ namespace PELVITO
             btnCommit.Name = "btnCommit";
             btnCommit.Text = objAlwaysView.LoadResString("DTGBUTTONCONTROL_APPLY");
             btnCommit.Location = new Point(6, 4);
-            btnCommit.Click += delegate { ((IRegUnregister)objDiagnosisTree).CommitParameterChange(); };
+            btnCommit.Click += delegate
+            {
+                ((IRegUnregister)objDiagnosisTree).CommitParameterChange();
+                objAlwaysView.StartSequence(Constants.SEQ_WRITE_DIAGNOSIS_SIMULATION, false);
+            };
 
             Button btnDiscard = new Button();
             btnDiscard.Name = "btnDiscard";

@@ -111,6 +111,10 @@ namespace DRAVEVIO.DTM500.Library
             if (!registered.TryGetValue(item.ItemName, out list))
                 registered[item.ItemName] = list = new List<DTGSVItem>();
             list.Add(item);
+            // A notification-only item's value reaches its view by notification: at once.
+            var view = Manager.GetView(viewHandle);
+            if (item.ItemType == DTGSVItemType.NOTIFicationOnly && view != null)
+                view.NotifyChanged(handle, false, 0, 0);
             return true;
         }
 
