@@ -177,14 +177,15 @@ namespace DRAVEVIO.DTM500.Library
             if (items.Enumeration(binding.Item).Count > 0 && RegisterItem(LIMIT + binding.Item))
                 binding.Limit = LIMIT + binding.Item;
             ComboBox combo = control.InnerComboBox;
-            EventHandler committed = (sender, e) =>
+            // Mono raises no SelectionChangeCommitted for a choice by keys: a change not made in ShowValue is the user's.
+            EventHandler selected = (sender, e) =>
             {
                 int index = combo.SelectedIndex;
-                if (index >= 0 && index < binding.Codes.Count)
+                if (!showing && index >= 0 && index < binding.Codes.Count)
                     Write(binding, binding.Codes[index]);
             };
-            combo.SelectionChangeCommitted += committed;
-            binding.Detach = () => combo.SelectionChangeCommitted -= committed;
+            combo.SelectedIndexChanged += selected;
+            binding.Detach = () => combo.SelectedIndexChanged -= selected;
             return binding;
         }
 

@@ -212,10 +212,15 @@ namespace DRAVEVIO.DTM500.Library
             set { combo.IntegralHeight = value; }
         }
 
+        /// <summary>Owner-drawn combo boxes only: WinForms ignores it otherwise, and Mono draws no text.</summary>
         public int ItemHeight
         {
             get { return combo.ItemHeight; }
-            set { combo.ItemHeight = value; }
+            set
+            {
+                if (combo.DrawMode != DrawMode.Normal)
+                    combo.ItemHeight = value;
+            }
         }
 
         public int MaxDropDownItems
