@@ -315,6 +315,10 @@ namespace Dtm.Tests
                 Assert.Equal("Communication: Parametrieren / Kommunikation - Offline", Page(host));
                 Tool(host, "Help").PerformClick();
                 Assert.Equal((int)HelpDefines_German.HID_Communication, DlgHelp.LastTopic);
+                Click(host, "Kennlinie 4");
+                frame.SetLanguage(1033);
+                Assert.Equal("UserDefinedCurves: Parameterize / Curve 4 - Offline", Page(host));
+                Assert.True(Find<DataGridView>(host, "grdUserCurve4").Visible);
             }
         }
 

@@ -2022,7 +2022,7 @@ namespace PELVITO
             // texts, which ShowControl, UpdateDisplay and the clicks match, follow the language,
             // and the page shown is shown again under its new name.
             this.RefreshStrings();
-            string strPage = sensorConfiguration1.Visible ? ParameterizeSensorConfig : parameter_Setup1.Visible ? ParameterizeParameterSetup : communication1.Visible ? ParameterizeCommunication : ParameterizeOverview;
+            string strPage = sensorConfiguration1.Visible ? ParameterizeSensorConfig : parameter_Setup1.Visible ? ParameterizeParameterSetup : communication1.Visible ? ParameterizeCommunication : userDefinedCurves1.Visible ? ParameterizeUserCurves[Array.IndexOf(paraUserCurves, strControlName)] : ParameterizeOverview;
             this.LoadResourceStrings();
             this.radTreeView1.Nodes.Clear();
             this.MakeTree();
