@@ -174,9 +174,11 @@ namespace Dtm.Tests
             using (var frame = Start.Connected())
             {
                 var host = Open(frame);
+                Click(host, "Trend");
                 frame.SetLanguage(1031);
                 Assert.Equal(new[] { "Bedienen", "Beobachten", "Trend" }, Tree(host));
-                Assert.Equal("Bedienen / Beobachten", Find<DTGLabel>(host).Caption);
+                Assert.Equal("Bedienen / Trend", Find<DTGLabel>(host).Caption);
+                Assert.True(Find<DTGTrend>(host).Visible);
                 Click(host, "Trend");
                 PressF1(host);
                 Assert.Equal((int)HelpDefines_German.HID_BedienenGtTrend, DlgHelp.LastTopic);

@@ -693,9 +693,16 @@ namespace GALRENEX
             // CultureInfo constructor does not know makes it throw.
             objCurrentCulture = new CultureInfo(e.CountryCode());
             // The tree is built again, so its node texts, which the clicks are matched by, follow
-            // the language; MakeTree refreshes the strings and shows the observe page.
+            // the language; MakeTree refreshes the strings and shows the observe page, and the
+            // trend, if it was shown, is shown again.
+            bool blnTrend = dtgTrend1.Visible;
             radTreeView1.Nodes.Clear();
             MakeTree();
+            if (blnTrend)
+            {
+                ShowTrend();
+                SelectNode("DTM_TREND");
+            }
         }
 
         /// <summary>
