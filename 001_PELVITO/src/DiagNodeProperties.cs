@@ -243,8 +243,8 @@ namespace PELVITO
                         // cause and action texts.
                         if (intResult == Convert.ToInt32(objDiagValue, objCulture.NumberFormat))
                         {
-                            message.Text = alwaysView.LoadResString("DTM_DIAG_POSS_CAUSE")  + ": " + alwaysView.LoadResString(messageConditionValue.diagCause);
-                            action.Text = alwaysView.LoadResString("DTM_DIAG_SUGG_ACT") + ": " + alwaysView.LoadResString(messageConditionValue.diagAction);
+                            message.Text = alwaysView.LoadResString("DTM_DIAG_POSS_CAUSE")  + ": " + messageConditionValue.diagCause;
+                            action.Text = alwaysView.LoadResString("DTM_DIAG_SUGG_ACT") + ": " + messageConditionValue.diagAction;
 
                             if (!string.IsNullOrEmpty(messageConditionValue.diagCause))
                             {
@@ -430,8 +430,8 @@ namespace PELVITO
                         // the catch blocks handle, so it reaches the caller.
                         if (int.Parse(messageConditionValue.value, objCulture.NumberFormat) == Convert.ToInt32(objDiagValue, objCulture.NumberFormat))
                         {
-                            message.Text = alwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + alwaysView.LoadResString(messageConditionValue.diagCause);
-                            action.Text = alwaysView.LoadResString("DTM_DIAG_SUGG_ACT") + ": " + alwaysView.LoadResString(messageConditionValue.diagAction);
+                            message.Text = alwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + messageConditionValue.diagCause;
+                            action.Text = alwaysView.LoadResString("DTM_DIAG_SUGG_ACT") + ": " + messageConditionValue.diagAction;
                             if (!string.IsNullOrEmpty(messageConditionValue.diagCause))
                             {
                                 diagRadTreeNode.Nodes.Add(message);
