@@ -763,7 +763,7 @@ namespace PELVITO
         {
             try
             {
-                if (tvwDiagnosisSettings.Nodes[0] != null)
+                if (tvwDiagnosisSettings.Nodes.Count > 0 && tvwDiagnosisSettings.Nodes[0] != null)
                 {
                     // Items are unregistered while the nodes still carry their properties; after
                     // Clear they can no longer be reached.
