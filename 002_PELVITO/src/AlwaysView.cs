@@ -2849,29 +2849,29 @@ namespace PELVITO
             {
                 shadow = false;
             }
-            // Index stays 0 for every call below, so each item overwrites slot 0, and the && chain
-            // stops at the first failure.
+            // Index advances with every call below, so each item takes its own slot, and the &&
+            // chain stops at the first failure.
             Dataset = new DatasetItem[200];
             int index = 0;
             bool flag2 = true;
-            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("SENSORTYPE1", DataTypeId.BOOL, 4, index, ref Dataset, shadow);
-            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("WIRE_NUMBER1", DataTypeId.BOOL, 4, index, ref Dataset, shadow);
-            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("MEASTYPE_CJMODE1", DataTypeId.BOOL, 4, index, ref Dataset, shadow);
-            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("PRIMARY_UNITS", DataTypeId.BOOL, 4, index, ref Dataset, shadow);
-            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("PRIMARY_DAMP", DataTypeId.FLOAT, 4, index, ref Dataset, shadow);
-            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("AO_REACTION", DataTypeId.BOOL, 4, index, ref Dataset, shadow);
-            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("PRIMARY_RANGE_LOW", DataTypeId.FLOAT, 4, index, ref Dataset, shadow);
-            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("PRIMARY_RANGE_HIGH", DataTypeId.FLOAT, 4, index, ref Dataset, shadow);
-            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("PRIMARY_ALARM_LOW_LIMIT", DataTypeId.FLOAT, 4, index, ref Dataset, shadow);
-            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("PRIMARY_ALARM_HIGH_LIMIT", DataTypeId.FLOAT, 4, index, ref Dataset, shadow);
-            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("PRIMARY_WARNING_LOW_LIMIT", DataTypeId.FLOAT, 4, index, ref Dataset, shadow);
-            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("PRIMARY_WARNING_HIGH_LIMIT", DataTypeId.FLOAT, 4, index, ref Dataset, shadow);
-            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("CFG_SV_SELECT", DataTypeId.BOOL, 4, index, ref Dataset, shadow);
-            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("CFG_TV_SELECT", DataTypeId.BOOL, 4, index, ref Dataset, shadow);
-            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("MFR_ID", DataTypeId.BOOL, 4, index, ref Dataset, shadow);
-            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("MFR_DEVICE_TYPE", DataTypeId.BOOL, 4, index, ref Dataset, shadow);
-            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("DEVICE_ID", DataTypeId.BOOL, 4, index, ref Dataset, shadow);
-            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("FINAL_ASSEMBLY_NUMBER", DataTypeId.BOOL, 4, index, ref Dataset, shadow);
+            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("SENSORTYPE1", DataTypeId.BOOL, 4, index++, ref Dataset, shadow);
+            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("WIRE_NUMBER1", DataTypeId.BOOL, 4, index++, ref Dataset, shadow);
+            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("MEASTYPE_CJMODE1", DataTypeId.BOOL, 4, index++, ref Dataset, shadow);
+            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("PRIMARY_UNITS", DataTypeId.BOOL, 4, index++, ref Dataset, shadow);
+            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("PRIMARY_DAMP", DataTypeId.FLOAT, 4, index++, ref Dataset, shadow);
+            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("AO_REACTION", DataTypeId.BOOL, 4, index++, ref Dataset, shadow);
+            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("PRIMARY_RANGE_LOW", DataTypeId.FLOAT, 4, index++, ref Dataset, shadow);
+            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("PRIMARY_RANGE_HIGH", DataTypeId.FLOAT, 4, index++, ref Dataset, shadow);
+            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("PRIMARY_ALARM_LOW_LIMIT", DataTypeId.FLOAT, 4, index++, ref Dataset, shadow);
+            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("PRIMARY_ALARM_HIGH_LIMIT", DataTypeId.FLOAT, 4, index++, ref Dataset, shadow);
+            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("PRIMARY_WARNING_LOW_LIMIT", DataTypeId.FLOAT, 4, index++, ref Dataset, shadow);
+            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("PRIMARY_WARNING_HIGH_LIMIT", DataTypeId.FLOAT, 4, index++, ref Dataset, shadow);
+            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("CFG_SV_SELECT", DataTypeId.BOOL, 4, index++, ref Dataset, shadow);
+            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("CFG_TV_SELECT", DataTypeId.BOOL, 4, index++, ref Dataset, shadow);
+            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("MFR_ID", DataTypeId.BOOL, 4, index++, ref Dataset, shadow);
+            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("MFR_DEVICE_TYPE", DataTypeId.BOOL, 4, index++, ref Dataset, shadow);
+            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("DEVICE_ID", DataTypeId.BOOL, 4, index++, ref Dataset, shadow);
+            flag2 = flag2 && this.UpdateDataSetforSingleDataAccess("FINAL_ASSEMBLY_NUMBER", DataTypeId.BOOL, 4, index++, ref Dataset, shadow);
             if ((Type == SingleDataAccessType.DEVICE_READ) || (Type == SingleDataAccessType.DEVICE_WRITE))
             {
                 this.enumType = ItemListtype.prjitDevItems;
