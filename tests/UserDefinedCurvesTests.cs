@@ -95,6 +95,14 @@ namespace Dtm.Tests
                 Raise(grid.EditingControl, "OnKeyPress", letter);
                 Assert.True(letter.Handled);
                 grid.CancelEdit();
+                frame.SetLanguage(1031);
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "";
+                var point = new KeyPressEventArgs('.');
+                Raise(grid.EditingControl, "OnKeyPress", point);
+                Assert.True(point.Handled);
+                grid.CancelEdit();
+                frame.SetLanguage(1033);
 
                 grid.ClearSelection();
                 grid[0, 5].Selected = grid[1, 5].Selected = true;

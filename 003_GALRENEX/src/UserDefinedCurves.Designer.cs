@@ -288,6 +288,11 @@ namespace GALRENEX.Src
                         case 44:
                         case 46:
                             {
+                                if (e.KeyChar.ToString() != objCurrentCultInfo.NumberFormat.NumberDecimalSeparator)
+                                {
+                                    e.Handled = true;
+                                    break;
+                                }
                                 if (!(arrGrdView[nIndex].CurrentCell.EditedFormattedValue.ToString().Contains(",")) && !(arrGrdView[nIndex].CurrentCell.EditedFormattedValue.ToString().Contains(".")))
                                     blnFirstGridKeyPt = true;
 
