@@ -121,9 +121,11 @@ namespace Dtm.Tests
             using (var frame = Start.Connected())
             {
                 frame.LoadFromDevice();
+                frame.ItemManager.PutValue("PRIMARY_RANGE_LOW", -50.0);
                 frame.ItemManager.PutValue("PRIMARY_RANGE_HIGH", 100.0);
                 frame.ItemManager.PutValue("PRIMARY_ALARM_HIGH_LIMIT", 150.0);
                 Enter(frame, "PRIMARY_UNITS", 33.0);
+                Assert.Equal(-58.0, Convert.ToDouble(Value(frame, "PRIMARY_RANGE_LOW")), 3);
                 Assert.Equal(212.0, Convert.ToDouble(Value(frame, "PRIMARY_RANGE_HIGH")), 3);
                 Assert.Equal(302.0, Convert.ToDouble(Value(frame, "PRIMARY_ALARM_HIGH_LIMIT")), 3);
                 Assert.Equal(33, Convert.ToInt32(Value(frame, "PRIMARY_RANGE_UNITS")));

@@ -470,9 +470,9 @@ namespace GALRENEX
             // All six values are converted as absolute temperatures (TreatAsDiff is false), so
             // offsets such as 273.15 or 459.67 apply to each of them.
             PriRangeLow = (float)fncRecalculateValue(PriRangeLow, intOldUnit, intNewUnit, false);
-            // The converted lower range value is clamped at zero. Only this value is clamped; the
-            // warning and alarm limits keep negative results.
-            if (PriRangeLow < 0)
+            // The converted lower range value is clamped at zero on the absolute scales (Kelvin and
+            // Rankine). Only this value is clamped; the warning and alarm limits keep negative results.
+            if (PriRangeLow < 0 && (intNewUnit == (int)Constants.EnumPhyUnit.temp_k || intNewUnit == (int)Constants.EnumPhyUnit.temp_r))
             {
                 PriRangeLow = 0;
             }
@@ -523,10 +523,10 @@ namespace GALRENEX
                     case ((int)Constants.EnumPhyUnit.temp_k):
                         break;
                     case ((int)Constants.EnumPhyUnit.temp_f):
-                        dblValue = ((100 - 0) / (212 - 32)) * dblValue;
+                        dblValue = ((double)(100 - 0) / (212 - 32)) * dblValue;
                         break;
                     case ((int)Constants.EnumPhyUnit.temp_r):
-                        dblValue = ((100 - 0) / (212 - 32)) * dblValue;
+                        dblValue = ((double)(100 - 0) / (212 - 32)) * dblValue;
                         break;
                 }
             }
