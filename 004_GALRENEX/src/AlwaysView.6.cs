@@ -582,14 +582,14 @@ namespace GALRENEX
             {
                 DebugTrace.LogError(COMPONENT_NAME, "Exception in FetchDataSetForDiagnosisComparision" + objEx.Message + objEx.StackTrace);
                 // If the item collection became null during the read, the status gathered so far
-                // is returned. Otherwise the fetch is reported as successful even though it
-                // stopped early.
+                // is returned. Otherwise the fetch is reported as failed because it stopped
+                // early.
                 if (objDtgItems == null)
                 {
                     Status = blnstatus;
                     return Status;
                 }
-                Status = true;
+                Status = false;
             }
             return Status;
         }
