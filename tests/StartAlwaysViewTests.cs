@@ -153,6 +153,8 @@ namespace Dtm.Tests
         {
             using (var frame = Start.Connected())
             {
+                Assert.Equal("TT-101", Value(frame, "TAG"));
+                Assert.Equal("TT-101", Value(frame, "&&private_PM&&TagName"));
                 frame.ItemManager.PutValue("&&private_PM&&TagName", "tt-1234567");
                 Assert.Equal("TT-12345", Value(frame, "TAG"));
             }

@@ -694,7 +694,7 @@ namespace GALRENEX
                             // If tag with STRAP is not empty
                             // tag without STRAP is empty
                             // then copy over the tag
-                            if (!string.IsNullOrEmpty(strBase2))
+                            if (string.IsNullOrEmpty(strBase2))
                             {
                                 result = this.objAppletItemManager.fncPutValueAsString(item2, strBase1);
                                 if (result != GeneralCodes.Success)

@@ -79,7 +79,8 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>
         /// The item of that name (case does not matter). The framework's own items (names that
         /// start with &amp;&amp;) come into being when first asked for; a limit list starts with
-        /// every choice of its item allowed.
+        /// every choice of its item allowed, and the project manager's items (tag name, address,
+        /// descriptor) hold nothing until the frame sets them.
         /// </summary>
         public AppletItem Find(string name)
         {
@@ -90,7 +91,7 @@ namespace DRAVEVIO.DTM500.Library
                 return item;
             if (!name.StartsWith("&&", StringComparison.Ordinal))
                 return null;
-            object initial = 0;
+            object initial = name.StartsWith("&&private_PM&&", StringComparison.OrdinalIgnoreCase) ? null : (object)0;
             const string LIMIT = "&&ObjectLimit&&";
             if (name.StartsWith(LIMIT, StringComparison.OrdinalIgnoreCase))
             {
