@@ -1697,9 +1697,9 @@ namespace PELVITO
                 num5 = Convert.ToSingle(this.objDtgItems.GetItemCurrentValue("PRIMARY_ALARM_HIGH_LIMIT"), this.objCurrentCulture.NumberFormat);
                 num6 = Convert.ToSingle(this.objDtgItems.GetItemCurrentValue("PRIMARY_ALARM_LOW_LIMIT"), this.objCurrentCulture.NumberFormat);
                 num = (float) fncRecalculateValue((double) num, intOldUnit, intNewUnit, false);
-                // Only the converted low range value is clamped at zero; the other converted
-                // values keep their sign.
-                if (num < 0f)
+                // Only the converted low range value is clamped at zero, on the absolute scales
+                // (Kelvin and Rankine); the other converted values keep their sign.
+                if (num < 0f && (intNewUnit == 0x23 || intNewUnit == 0x22))
                 {
                     num = 0f;
                 }
@@ -2807,7 +2807,7 @@ namespace PELVITO
                 {
                     return flag;
                 }
-                return true;
+                return false;
             }
         }
 
@@ -3472,8 +3472,8 @@ namespace PELVITO
 
         /// <summary>
         /// Mirrors the string of item1 into item2 when they differ after NUL stripping and
-        /// trimming. With the tag flag, the first copy is skipped while the target is still empty;
-        /// later copies always write.
+        /// trimming. With the tag flag, the first copy is made only while the target is still
+        /// empty, so it does not wipe out the real tag; later copies always write.
         /// </summary>
         private void CopyStringsBetweenAppletItems(int item1, int item2, bool bSync, bool bTag)
         {
@@ -3507,7 +3507,7 @@ namespace PELVITO
                     }
                     else if (!this.blnCheckEmpty)
                     {
-                        if (!string.IsNullOrEmpty(str3))
+                        if (string.IsNullOrEmpty(str3))
                         {
                             if (this.objAppletItemManager.fncPutValueAsString(item2, str2) != GeneralCodes.READY)
                             {

@@ -251,8 +251,8 @@ namespace GALRENEX
                         // sets the icon and the event fires once for each match.
                         if (intResult == Convert.ToInt32(objDiagValue, objCulture.NumberFormat))
                         {
-                            tmpNodePossibleCause.Text = alwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + alwaysView.LoadResString(tmp.diagCause);
-                            tmpNodeSuggestedAction.Text = alwaysView.LoadResString("DTM_DIAG_SUGG_ACT") + ": " + alwaysView.LoadResString(tmp.diagAction);
+                            tmpNodePossibleCause.Text = alwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + tmp.diagCause;
+                            tmpNodeSuggestedAction.Text = alwaysView.LoadResString("DTM_DIAG_SUGG_ACT") + ": " + tmp.diagAction;
                             if (!string.IsNullOrEmpty(tmp.diagCause))
                             {
                                 // The cause and action children are added only when the XML
@@ -464,8 +464,8 @@ namespace GALRENEX
                         // if valid message value found, show the message cause and action
                         if (int.Parse(tmp.value, objCulture.NumberFormat) == Convert.ToInt32(objDiagValue, objCulture.NumberFormat))
                         {
-                            tmpNodePossibleCause.Text = alwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + alwaysView.LoadResString(tmp.diagCause);
-                            tmpNodeSuggestedAction.Text = alwaysView.LoadResString("DTM_DIAG_SUGG_ACT") + ": " + alwaysView.LoadResString(tmp.diagAction);
+                            tmpNodePossibleCause.Text = alwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + tmp.diagCause;
+                            tmpNodeSuggestedAction.Text = alwaysView.LoadResString("DTM_DIAG_SUGG_ACT") + ": " + tmp.diagAction;
                             if (!string.IsNullOrEmpty(tmp.diagCause))
                             {
                                 diagRadTreeNode.Nodes.Add(tmpNodePossibleCause);
