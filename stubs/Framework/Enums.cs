@@ -20,7 +20,7 @@ namespace DRAVEVIO.DTM500.Library
 
     public enum DatasetComparisonStatusFlag { DatasetMatchPerfect = 0, EQUAL = 0, DatasetMismatch = 1, NOT_EQUAL = 1 }
 
-    /// <summary>Value of the &amp;&amp;private&amp;&amp;CurrentSource item: 2 is the device's data (001/Parameterize.cs).</summary>
+    /// <summary>Value of the &amp;&amp;private&amp;&amp;CurrentSource item: 2 is the device's data (PELVITO/Parameterize.cs).</summary>
     public enum DataSource { Temporary = 0, DATABASE = 1, DEVICE = 2 }
 
     /// <summary>Data state of a control or item; ExternalCause is also a state-info bit.</summary>
