@@ -330,7 +330,7 @@ namespace GALRENEX
 
             strSequenceName = SeqCurrentSequence.Identifier;
 
-            string sDtmType = string.Empty;
+            string sTimestamp = string.Empty;
             DebugTrace.LogError(SeqCurrentSequence.Identifier, "seq_SequenceStateChanged  " + objEventState.ToString());
             try
             {
@@ -497,8 +497,8 @@ namespace GALRENEX
                             // The timestamp is stored when writing starts, not when it ends, in
                             // local time with a fixed pattern.
                             DateTime date = DateTime.Now;
-                            sDtmType = date.ToString("yyyy-MM-dd HH:mm:ss", objCurrentCulture);//2014-03-20 17:05:28
-                            objDtgItems.PutItemValue("TIMESTAMP_DOWNLOAD", sDtmType);
+                            sTimestamp = date.ToString("yyyy-MM-dd HH:mm:ss", objCurrentCulture);//2014-03-20 17:05:28
+                            objDtgItems.PutItemValue("TIMESTAMP_DOWNLOAD", sTimestamp);
                         }
                         DebugTrace.LogError(SeqCurrentSequence.Identifier, "WriteActive");
                         break;
@@ -518,8 +518,8 @@ namespace GALRENEX
 
                         if (strSequenceName.Equals("UPLOAD") || strSequenceName.Equals("UPLOAD_HART7"))
                         {
-                            sDtmType = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", objCurrentCulture);
-                            objDtgItems.PutItemValue("TIMESTAMP_UPLOAD", sDtmType);//2014-03-20 17:30:49
+                            sTimestamp = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", objCurrentCulture);
+                            objDtgItems.PutItemValue("TIMESTAMP_UPLOAD", sTimestamp);//2014-03-20 17:30:49
                         }
                         DebugTrace.LogError(SeqCurrentSequence.Identifier, "ReadActive");
                         break;

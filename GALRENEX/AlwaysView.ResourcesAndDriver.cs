@@ -27,58 +27,58 @@ namespace GALRENEX
                 int intDatasetCount = 0;
                 StatusInfo = new StatusInformation[114];
                 string strParameter = string.Empty;
-                foreach (DatasetItem items in Dataset)
+                foreach (DatasetItem item in Dataset)
                 {
                     #region SENSOR Reading Block
 
-                    if (items.Parameter == "SENSORTYPE1")
+                    if (item.Parameter == "SENSORTYPE1")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
                             intDatasetCount = intDatasetCount + 1;
                         }
                     }
-                    else if (items.Parameter == "WIRE_NUMBER1")
+                    else if (item.Parameter == "WIRE_NUMBER1")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
                             intDatasetCount = intDatasetCount + 1;
                         }
                     }
-                    else if (items.Parameter == "MEASTYPE_CJMODE1")
+                    else if (item.Parameter == "MEASTYPE_CJMODE1")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
                             intDatasetCount = intDatasetCount + 1;
                         }
                     }
-                    else if (items.Parameter == "SENSORTYPE2")
+                    else if (item.Parameter == "SENSORTYPE2")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
                             intDatasetCount = intDatasetCount + 1;
                         }
                     }
-                    else if (items.Parameter == "WIRE_NUMBER2")
+                    else if (item.Parameter == "WIRE_NUMBER2")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
                             intDatasetCount = intDatasetCount + 1;
                         }
                     }
-                    else if (items.Parameter == "MEASTYPE_CJMODE2")
+                    else if (item.Parameter == "MEASTYPE_CJMODE2")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
@@ -90,18 +90,18 @@ namespace GALRENEX
 
                     #region Drift Block
 
-                    else if (items.Parameter == "Drift_limit_2")
+                    else if (item.Parameter == "Drift_limit_2")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.Double, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.Double, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
                             intDatasetCount = intDatasetCount + 1;
                         }
                     }
-                    else if (items.Parameter == "DriftTimeLimit")
+                    else if (item.Parameter == "DriftTimeLimit")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.Double, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.Double, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
@@ -113,90 +113,90 @@ namespace GALRENEX
 
                     #region PV Block
 
-                    else if (items.Parameter == "CFG_PV_SELECT")
+                    else if (item.Parameter == "CFG_PV_SELECT")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
                             intDatasetCount = intDatasetCount + 1;
                         }
                     }
-                    else if (items.Parameter == "PRIMARY_UNITS")
+                    else if (item.Parameter == "PRIMARY_UNITS")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
                             intDatasetCount = intDatasetCount + 1;
                         }
                     }
-                    else if (items.Parameter == "PRIMARY_DAMP")
+                    else if (item.Parameter == "PRIMARY_DAMP")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.Double, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.Double, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
                             intDatasetCount = intDatasetCount + 1;
                         }
                     }
-                    else if (items.Parameter == "AO_REACTION")
+                    else if (item.Parameter == "AO_REACTION")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
                             intDatasetCount = intDatasetCount + 1;
                         }
                     }
-                    else if (items.Parameter == "PRIMARY_RANGE_LOW")
+                    else if (item.Parameter == "PRIMARY_RANGE_LOW")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.Double, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.Double, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
                             intDatasetCount = intDatasetCount + 1;
                         }
                     }
-                    else if (items.Parameter == "PRIMARY_RANGE_HIGH")
+                    else if (item.Parameter == "PRIMARY_RANGE_HIGH")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.Double, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.Double, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
                             intDatasetCount = intDatasetCount + 1;
                         }
                     }
-                    else if (items.Parameter == "PRIMARY_ALARM_LOW_LIMIT")
+                    else if (item.Parameter == "PRIMARY_ALARM_LOW_LIMIT")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.Double, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.Double, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
                             intDatasetCount = intDatasetCount + 1;
                         }
                     }
-                    else if (items.Parameter == "PRIMARY_ALARM_HIGH_LIMIT")
+                    else if (item.Parameter == "PRIMARY_ALARM_HIGH_LIMIT")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.Double, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.Double, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
                             intDatasetCount = intDatasetCount + 1;
                         }
                     }
-                    else if (items.Parameter == "PRIMARY_WARNING_LOW_LIMIT")
+                    else if (item.Parameter == "PRIMARY_WARNING_LOW_LIMIT")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.Double, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.Double, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
                             intDatasetCount = intDatasetCount + 1;
                         }
                     }
-                    else if (items.Parameter == "PRIMARY_WARNING_HIGH_LIMIT")
+                    else if (item.Parameter == "PRIMARY_WARNING_HIGH_LIMIT")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.Double, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.Double, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
@@ -208,27 +208,27 @@ namespace GALRENEX
 
                     #region SV-TV-QV Block
 
-                    else if (items.Parameter == "CFG_SV_SELECT")
+                    else if (item.Parameter == "CFG_SV_SELECT")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
                             intDatasetCount = intDatasetCount + 1;
                         }
                     }
-                    else if (items.Parameter == "CFG_QV_SELECT")
+                    else if (item.Parameter == "CFG_QV_SELECT")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
                             intDatasetCount = intDatasetCount + 1;
                         }
                     }
-                    else if (items.Parameter == "CFG_TV_SELECT")
+                    else if (item.Parameter == "CFG_TV_SELECT")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
@@ -240,18 +240,18 @@ namespace GALRENEX
 
                     #region Engineering Unit Block
 
-                    else if (items.Parameter == "INPUT_ENG_UNIT_SENSOR1")
+                    else if (item.Parameter == "INPUT_ENG_UNIT_SENSOR1")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
                             intDatasetCount = intDatasetCount + 1;
                         }
                     }
-                    else if (items.Parameter == "OUTPUT_ENG_UNIT_SENSOR1")
+                    else if (item.Parameter == "OUTPUT_ENG_UNIT_SENSOR1")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
@@ -263,14 +263,14 @@ namespace GALRENEX
 
                     #region FIXPOINT_TABLE Block
 
-                    else if (items.Parameter.Contains("FIXPOINT_TABLE"))
+                    else if (item.Parameter.Contains("FIXPOINT_TABLE"))
                     {
-                        for (int Fixpointvariables = 0; Fixpointvariables <= 4; Fixpointvariables++)
+                        for (int intTableNo = 0; intTableNo <= 4; intTableNo++)
                         {
-                            for (int fixpointTablenumber = 0; fixpointTablenumber <= 31; fixpointTablenumber++)
+                            for (int intPointNo = 0; intPointNo <= 31; intPointNo++)
                             {
-                                strParameter = "FIXPOINT_TABLE" + Fixpointvariables + "_VALUE" + fixpointTablenumber + "_x";
-                                if (items.Parameter == strParameter)
+                                strParameter = "FIXPOINT_TABLE" + intTableNo + "_VALUE" + intPointNo + "_x";
+                                if (item.Parameter == strParameter)
                                 {
                                     blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.Double, strParameter, intDatasetCount, ref StatusInfo);
                                     if (!blnLocalResult)
@@ -282,8 +282,8 @@ namespace GALRENEX
                                     break;
                                 }
 
-                                strParameter = "FIXPOINT_TABLE" + Fixpointvariables + "_VALUE" + fixpointTablenumber + "_y";
-                                if (items.Parameter == strParameter)
+                                strParameter = "FIXPOINT_TABLE" + intTableNo + "_VALUE" + intPointNo + "_y";
+                                if (item.Parameter == strParameter)
                                 {
                                     blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.Double, strParameter, intDatasetCount, ref StatusInfo);
                                     if (!blnLocalResult)
@@ -302,36 +302,36 @@ namespace GALRENEX
 
                     #region DeviceID Block
 
-                    else if (items.Parameter == "MFR_ID")
+                    else if (item.Parameter == "MFR_ID")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
                             intDatasetCount = intDatasetCount + 1;
                         }
                     }
-                    else if (items.Parameter == "MFR_DEVICE_TYPE")
+                    else if (item.Parameter == "MFR_DEVICE_TYPE")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
                             intDatasetCount = intDatasetCount + 1;
                         }
                     }
-                    else if (items.Parameter == "DEVICE_ID")
+                    else if (item.Parameter == "DEVICE_ID")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;
                             intDatasetCount = intDatasetCount + 1;
                         }
                     }
-                    else if (items.Parameter == "FINAL_ASSEMBLY_NUMBER")
+                    else if (item.Parameter == "FINAL_ASSEMBLY_NUMBER")
                     {
-                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, items.Parameter, intDatasetCount, ref StatusInfo);
+                        blnLocalResult = SingleDataAccessCheckValidity(DataTypeId.UnsignedChar, item.Parameter, intDatasetCount, ref StatusInfo);
                         if (!blnLocalResult)
                         {
                             blnResult = (blnResult == false) ? false : blnLocalResult;

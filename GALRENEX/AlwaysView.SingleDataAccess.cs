@@ -98,12 +98,12 @@ namespace GALRENEX
     {
       // These results are kept in fields, so each call overwrites the values left by the previous
       // call.
-      lTemp1 = 0L;
-      lTemp2 = 0L;
-      lTemp1 = Convert.ToInt64(objDtgItems.GetItemCurrentValue(str1, true), objCurrentCulture.NumberFormat);
-      lTemp2 = Convert.ToInt64(objDtgItems.GetItemCurrentValue(str2, true), objCurrentCulture.NumberFormat);
-      lResult = 256L * lTemp1 + lTemp2;
-      return lResult;
+      lHighByte = 0L;
+      lLowByte = 0L;
+      lHighByte = Convert.ToInt64(objDtgItems.GetItemCurrentValue(str1, true), objCurrentCulture.NumberFormat);
+      lLowByte = Convert.ToInt64(objDtgItems.GetItemCurrentValue(str2, true), objCurrentCulture.NumberFormat);
+      lWord = 256L * lHighByte + lLowByte;
+      return lWord;
     }
 
     /// <summary>

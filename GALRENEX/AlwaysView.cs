@@ -55,14 +55,10 @@ namespace GALRENEX
         // In character modem commands we write before read, this boolean is used to determine if we really need to wait
         private bool blnRecProtection;
 
-        //Variable to hold the T1  and T2 time stamps and calculating the execution time of the sequence.
-        private long lTemp1 ;
-        /// <summary>
-        /// lTemp1 and lTemp2 are the start and end time stamps, and lResult holds the execution
-        /// time derived from them.
-        /// </summary>
-        private long lTemp2 ;
-        private long lResult ;
+        //Variables to hold the high and low byte of a 16-bit word and the word built from them (GetWord).
+        private long lHighByte ;
+        private long lLowByte ;
+        private long lWord ;
 
         //variable to hold the connecction by pinging.
         bool blnIsConnected;

@@ -9,7 +9,7 @@ namespace GALRENEX
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
             DTGSVItem item;
-            GeneralCodes dgcauc;
+            GeneralCodes objRetCode;
 
             object value;
 
@@ -120,26 +120,26 @@ namespace GALRENEX
                                 {   // Change the primary sensor limits
                                     // Each sensor limit is mirrored into its _TEMP item unchanged.
                                     double dblPriSenLowLimitTemp = Convert.ToDouble(value, objCurrentCulture.NumberFormat);
-                                    dgcauc = objDtgItems.PutItemValue("PRIMARY_SENSOR_LOW_LIMIT_TEMP", dblPriSenLowLimitTemp);
+                                    objRetCode = objDtgItems.PutItemValue("PRIMARY_SENSOR_LOW_LIMIT_TEMP", dblPriSenLowLimitTemp);
                                 }
                                 break;
                             case "PRIMARY_SENSOR_HIGH_LIMIT":
                                 {   // Change the primary sensor limits
                                     double dblPriSenHighLimitTemp = Convert.ToDouble(value, objCurrentCulture.NumberFormat);
-                                    dgcauc = objDtgItems.PutItemValue("PRIMARY_SENSOR_HIGH_LIMIT_TEMP", dblPriSenHighLimitTemp);
+                                    objRetCode = objDtgItems.PutItemValue("PRIMARY_SENSOR_HIGH_LIMIT_TEMP", dblPriSenHighLimitTemp);
                                 }
                                 break;
                             case "SECONDARY_SENSOR_LOW_LIMIT":
                                 {   // Change the secondary sensor limits
                                     double dblSecSenLowLimitTemp = Convert.ToDouble(value, objCurrentCulture.NumberFormat);
-                                    dgcauc = objDtgItems.PutItemValue("SECONDARY_SENSOR_LOW_LIMIT_TEMP", dblSecSenLowLimitTemp);
+                                    objRetCode = objDtgItems.PutItemValue("SECONDARY_SENSOR_LOW_LIMIT_TEMP", dblSecSenLowLimitTemp);
                                 }
                                 break;
                             case "SECONDARY_SENSOR_HIGH_LIMIT":
                                 {   // Change the secondary sensor limits
                                     double dblSecSenHighLimitTemp = Convert.ToDouble(value, objCurrentCulture.NumberFormat);
-                                    dgcauc = objDtgItems.PutItemValue("SECONDARY_SENSOR_HIGH_LIMIT_TEMP", dblSecSenHighLimitTemp);
-                                    if (dgcauc == GeneralCodes.DTGP_W_UCAUC)
+                                    objRetCode = objDtgItems.PutItemValue("SECONDARY_SENSOR_HIGH_LIMIT_TEMP", dblSecSenHighLimitTemp);
+                                    if (objRetCode == GeneralCodes.DTGP_W_UCAUC)
                                         DebugTrace.LogError(COMPONENT_NAME, "Failed to put SVD_SECONDARY_SENSOR_HIGH_LIMIT");
                                 }
                                 break;
@@ -159,7 +159,7 @@ namespace GALRENEX
                                     if (strLsb.Length == 1)
                                         strLsb = "0" + strLsb;
                                     sDeviceId = "0x" + strLsb;
-                                    dgcauc = objDtgItems.PutItemValue("DEVICE_ID_DISPLAY", sDeviceId);
+                                    objRetCode = objDtgItems.PutItemValue("DEVICE_ID_DISPLAY", sDeviceId);
                                 }
                                 break;
                             #endregion "Device Id Changed"
@@ -220,7 +220,7 @@ namespace GALRENEX
                                     if ((lStateInfo & (int)StateInfo.DTGSVItemStateSetToDefault) == 0)
                                         CopyStringsBetweenAppletItems(objDtgItems.GetItemByName("TAG").ItemHandle, objDtgItems.GetItemByName("&&private_PM&&TagName").ItemHandle, false, true);
                                     numTemp = Convert.ToDouble(objDtgItems.GetItemCurrentValue("&&private_PM&&Address"), objCurrentCulture.NumberFormat);
-                                    dgcauc = objDtgItems.PutItemValue("Address", numTemp);
+                                    objRetCode = objDtgItems.PutItemValue("Address", numTemp);
                                 }
                                 break;
                             case "&&private_PM&&TagName":
@@ -1222,7 +1222,7 @@ namespace GALRENEX
                             case "Version":
                                 {
                                     sTempValue = objDtgItems.GetGeneralSectionData("DTMVersion");
-                                    dgcauc = objDtgItems.PutItemValue("Version", sTempValue);
+                                    objRetCode = objDtgItems.PutItemValue("Version", sTempValue);
                                 }
                                 break;
                             #endregion

@@ -934,7 +934,7 @@ namespace PELVITO
             // succeeded.
             try
             {
-                GeneralCodes attemptConnect = GeneralCodes.UnknownError;
+                GeneralCodes objRetVal = GeneralCodes.UnknownError;
                 if (this.dblDataSet == (double)DataSource.DATABASE)
                 {
                     return;
@@ -943,8 +943,8 @@ namespace PELVITO
                 {
                     return;
                 }
-                attemptConnect = this.objSvItems.PutItemValue("&&private&&CurrentSource", (double)DataSource.DATABASE);
-                if (attemptConnect == GeneralCodes.OK)
+                objRetVal = this.objSvItems.PutItemValue("&&private&&CurrentSource", (double)DataSource.DATABASE);
+                if (objRetVal == GeneralCodes.OK)
                 {
                     this.objDlg.DTGErrorMsg(this.objAlwaysView.LoadResString("DTM_PARAMETERIZE"), SeverityLevel.Information, this.objAlwaysView.LoadResString("DTM_EBOX_S"));
                     this.dtgHeaderBar1.CheckDevice = false;
@@ -973,7 +973,7 @@ namespace PELVITO
             // after the device data loaded, and the check marks only after that switch succeeded.
             try
             {
-                GeneralCodes attemptConnect = GeneralCodes.UnknownError;
+                GeneralCodes objRetVal = GeneralCodes.UnknownError;
                 if (this.dblDataSet == (double)DataSource.DEVICE)
                 {
                     return;
@@ -982,8 +982,8 @@ namespace PELVITO
                 {
                     return;
                 }
-                attemptConnect = this.objSvItems.PutItemValue("&&private&&CurrentSource", (double)DataSource.DEVICE);
-                if (attemptConnect == GeneralCodes.OK)
+                objRetVal = this.objSvItems.PutItemValue("&&private&&CurrentSource", (double)DataSource.DEVICE);
+                if (objRetVal == GeneralCodes.OK)
                 {
                     this.objDlg.DTGErrorMsg(this.objAlwaysView.LoadResString("DTM_PARAMETERIZE"), SeverityLevel.Information, this.objAlwaysView.LoadResString("DTM_EBOX_SDEV"));
                     this.dtgHeaderBar1.CheckDevice = true;
@@ -2112,12 +2112,12 @@ namespace PELVITO
 
         private void dtgHeaderBar1_FromDeviceClick(object sender, EventArgs e)
         {
-            GeneralCodes attemptConnect = GeneralCodes.UnknownError;
+            GeneralCodes objRetVal = GeneralCodes.UnknownError;
             // The upload is started directly. Success and failure are only logged, and nothing is
             // shown to the user.
-            attemptConnect = objAlwaysView.StartSequence("PARAMETERIZE_UPLOAD", true);
+            objRetVal = objAlwaysView.StartSequence("PARAMETERIZE_UPLOAD", true);
            
-            if (attemptConnect != GeneralCodes.OK)
+            if (objRetVal != GeneralCodes.OK)
             {
                 DebugTrace.LogError(this.strComponentName, " Error in Starting Sequence");
                 return;

@@ -732,54 +732,54 @@ namespace GALRENEX.Src
 
                 // Registration continues after a failure, so each missing item is logged on its
                 // own. The summary error at the end is logged once if any of them failed.
-                bool setMessage = true;
+                bool blnAllRegistered = true;
 
                 // Start - Register the DTGSVItems
                 if (DTGItems.Register(DataTypeId.VT_INT, "WIRE_NUMBER1", false, DTGSVItemType.Normal) == null)
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object WIRE_NUMBER1");
-                    setMessage = false;
+                    blnAllRegistered = false;
                 }
                 if (DTGItems.Register(DataTypeId.VT_INT, "WIRE_NUMBER2", false, DTGSVItemType.Normal) == null)
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object WIRE_NUMBER2");
-                    setMessage = false;
+                    blnAllRegistered = false;
                 }
                 if (DTGItems.Register(DataTypeId.VT_INT, "MEASTYPE_CJMODE1", false, DTGSVItemType.Normal) == null)
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object MEASTYPE_CJMODE1");
-                    setMessage = false;
+                    blnAllRegistered = false;
                 }
                 if (DTGItems.Register(DataTypeId.VT_INT, "MEASTYPE_CJMODE2", false, DTGSVItemType.Normal) == null)
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object MEASTYPE_CJMODE2");
-                    setMessage = false;
+                    blnAllRegistered = false;
                 }
                 if (DTGItems.Register(DataTypeId.VT_INT, "MEASTYPE_RUI1", false, DTGSVItemType.Normal) == null)
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object MEASTYPE_RUI1");
-                    setMessage = false;
+                    blnAllRegistered = false;
                 }
                 if (DTGItems.Register(DataTypeId.VT_INT, "MEASTYPE_RUI2", false, DTGSVItemType.Normal) == null)
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object MEASTYPE_RUI2");
-                    setMessage = false;
+                    blnAllRegistered = false;
                 }
                 if (DTGItems.Register(DataTypeId.VT_INT, "INPUT_ENG_UNIT_SENSOR1", false, DTGSVItemType.Normal) == null)
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object INPUT_ENG_UNIT_SENSOR1");
-                    setMessage = false;
+                    blnAllRegistered = false;
                 }
                 if (DTGItems.Register(DataTypeId.VT_INT, "OUTPUT_ENG_UNIT_SENSOR1", false, DTGSVItemType.Normal) == null)
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object OUTPUT_ENG_UNIT_SENSOR1");
-                    setMessage = false;
+                    blnAllRegistered = false;
                 }
                 // Start - Drift monitoring
                 if (DTGItems.Register(DataTypeId.VT_INT, "DriftMonitoring", false, DTGSVItemType.Normal) == null)
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object DriftMonitoring");
-                    setMessage = false;
+                    blnAllRegistered = false;
                 }
 
                 // This name must match the case label in NotifyChanged exactly, including the
@@ -787,19 +787,19 @@ namespace GALRENEX.Src
                 if (DTGItems.Register(DataTypeId.VT_INT, "&&CurrentLimitMax&&DriftMonitoring", false, DTGSVItemType.Normal) == null)
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object CURRENTLIMIT_MAX_DRIFTMONITORING");
-                    setMessage = false;
+                    blnAllRegistered = false;
                 }
                 if (DTGItems.Register(DataTypeId.VT_INT, "CFG_PV_SELECT", false, DTGSVItemType.Normal) == null)
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object SVD_CFG_PV_SELECT");
-                    setMessage = false;
+                    blnAllRegistered = false;
                 }
                 // ACTIVE_CHECK is registered as VT_I2, unlike the VT_INT items above. It is the
                 // item written by the drift enable checkbox handler.
                 if (DTGItems.Register(DataTypeId.VT_I2, "ACTIVE_CHECK", false, DTGSVItemType.Normal) == null)
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object ACTIVE_CHECK");
-                    setMessage = false;
+                    blnAllRegistered = false;
                 }
 
                 // EndInvoke blocks until ShowHideDrift has finished on the UI thread. Listeners
@@ -818,7 +818,7 @@ namespace GALRENEX.Src
                 // Stop - Drift monitoring
                 // Stop - Register the DTGSVItems
 
-                if (setMessage == false)
+                if (blnAllRegistered == false)
                 { DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Objects in Parameter-setup"); }
 
                 return ViewResult.eOK;

@@ -12,7 +12,7 @@ namespace GALRENEX.Src
         {
             int nErrorCode = 0;
             int nIndex = 0;
-            bool blnA1 = false;
+            bool blnAscending = false;
             double dYn = 0.0d;
             double dYnn = 0.0d;
             double dXn = 0.0d;
@@ -32,11 +32,11 @@ namespace GALRENEX.Src
 
             if (dYn > dYnn)
             {
-                blnA1 = false;
+                blnAscending = false;
             }
             else if (dYnn > dYn)
             {
-                blnA1 = true;
+                blnAscending = true;
             }
             else
             {
@@ -60,7 +60,7 @@ namespace GALRENEX.Src
                     return nErrorCode;
                 }
 
-                if (blnA1)
+                if (blnAscending)
                 {
                     if (dYn >= dYnn)
                     {
@@ -428,16 +428,16 @@ namespace GALRENEX.Src
                         }
 
                         string[] dataVal = dataLine.Split('\t');
-                        for (int buff = 0; buff < dataVal.GetLength(0); buff++)
+                        for (int nCol = 0; nCol < dataVal.GetLength(0); nCol++)
                         {
-                            if (clipCol + buff >= dgv.ColumnCount)
+                            if (clipCol + nCol >= dgv.ColumnCount)
                             {
                                 break;
                             }
-                            dbltemp = Convert.ToDouble(dataVal[buff], objCurrentCultInfo.NumberFormat);
-                            dataVal[buff] = DTGHelper.ConvertToCultureSpecificNumericValue(objOSCultureInfo, dbltemp.ToString(objOSCultureInfo.NumberFormat), 2);
-                            dgv[clipCol + buff, nLastRow].Value = (object)dataVal[buff];
-                            OnCellChanged(nIndex, clipCol + buff, nLastRow);
+                            dbltemp = Convert.ToDouble(dataVal[nCol], objCurrentCultInfo.NumberFormat);
+                            dataVal[nCol] = DTGHelper.ConvertToCultureSpecificNumericValue(objOSCultureInfo, dbltemp.ToString(objOSCultureInfo.NumberFormat), 2);
+                            dgv[clipCol + nCol, nLastRow].Value = (object)dataVal[nCol];
+                            OnCellChanged(nIndex, clipCol + nCol, nLastRow);
                         }
                         nLastRow++; //Keeping track of the row
                     }
