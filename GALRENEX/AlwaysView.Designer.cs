@@ -26,8 +26,8 @@ namespace GALRENEX
 
         private GeneralCodes SetMenuState(MenuState menuState, string controlItem)
         {
-            var curVal = (double)0;
-            var iVal = (double)0;
+            double curVal = 0;
+            double iVal = 0;
 
             var item = this.objDtgItems.GetItemCurrentValue(controlItem);
             if (item != null)

@@ -541,11 +541,11 @@ namespace GALRENEX
                         dblValue = dblValue + 273.15;
                         break;
                     case ((int)Constants.EnumPhyUnit.temp_f):
-                        dblValue = dblValue - (double)32;
-                        dblValue = (double)5 * dblValue / (double)9 + 273.15;
+                        dblValue = dblValue - 32;
+                        dblValue = 5 * dblValue / 9 + 273.15;
                         break;
                     case ((int)Constants.EnumPhyUnit.temp_r):
-                        dblValue = ((double)5 * dblValue) / (double)9;
+                        dblValue = (5 * dblValue) / 9;
                         break;
                     default:
                         break;
@@ -559,10 +559,10 @@ namespace GALRENEX
                         dblValue = dblValue - 273.15;
                         break;
                     case ((int)Constants.EnumPhyUnit.temp_f):
-                        dblValue = ((double)9 * dblValue / (double)5) - 459.67;
+                        dblValue = (9 * dblValue / 5) - 459.67;
                         break;
                     case ((int)Constants.EnumPhyUnit.temp_r):
-                        dblValue = ((double)9 * dblValue) / (double)5;
+                        dblValue = (9 * dblValue) / 5;
                         break;
                     default:
                         break;

@@ -10,7 +10,7 @@ namespace GALRENEX.Src
     {
         int ValidateGrid(DataGridView GridView)
         {
-            int nErrorCode = 0;
+            int nErrorCode = VALIDATE_OK;
             int nIndex = 0;
             bool blnAscending = false;
             double dYn = 0.0d;
@@ -23,7 +23,7 @@ namespace GALRENEX.Src
 
             if (dXn == dXnn)
             {
-                nErrorCode = 2;
+                nErrorCode = VALIDATE_DOUBLE_DEFINITION;
                 return nErrorCode;
             }
 
@@ -40,7 +40,7 @@ namespace GALRENEX.Src
             }
             else
             {
-                nErrorCode = 1;
+                nErrorCode = VALIDATE_NOT_MONOTONE;
                 return nErrorCode;
             }
 
@@ -56,7 +56,7 @@ namespace GALRENEX.Src
 
                 if (dXn == dXnn)
                 {
-                    nErrorCode = 2;
+                    nErrorCode = VALIDATE_DOUBLE_DEFINITION;
                     return nErrorCode;
                 }
 
@@ -64,7 +64,7 @@ namespace GALRENEX.Src
                 {
                     if (dYn >= dYnn)
                     {
-                        nErrorCode = 1;
+                        nErrorCode = VALIDATE_NOT_MONOTONE;
                         return nErrorCode;
                     }
                 }
@@ -72,13 +72,13 @@ namespace GALRENEX.Src
                 {
                     if (dYn <= dYnn)
                     {
-                        nErrorCode = 1;
+                        nErrorCode = VALIDATE_NOT_MONOTONE;
                         return nErrorCode;
                     }
                 }
             }
 
-            nErrorCode = 0;
+            nErrorCode = VALIDATE_OK;
             return nErrorCode;
         }
 
@@ -86,7 +86,7 @@ namespace GALRENEX.Src
         private void btnValidateTable_Click(object sender, System.EventArgs e)
         {
             Button objBtn = (Button)sender;
-            int nErrorCode = 0;
+            int nErrorCode = VALIDATE_OK;
             int nIndex = GetIndex(objBtn.Name);
 
             nErrorCode = ValidateGrid(arrGrdView[nIndex]);
@@ -99,14 +99,14 @@ namespace GALRENEX.Src
             }
             switch (nErrorCode)
             {
-                case 0:
-                    objUserDlg.DTGMessageBox(objAlwView.LoadResString("DTM_VALIDATION_SUCCEEDED"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, objAlwView.LoadResString("DTM_VALIDATION"), "", (long)IntPtr.Zero);
+                case VALIDATE_OK:
+                    objUserDlg.DTGMessageBox(objAlwView.LoadResString("DTM_VALIDATION_SUCCEEDED"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, objAlwView.LoadResString("DTM_VALIDATION"), "", 0);
                     break;
-                case 2:
-                    objUserDlg.DTGMessageBox(objAlwView.LoadResString("DTM_DOUBLE_DEFINE"), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, objAlwView.LoadResString("DTM_VALIDATION_FAILED"), "", (long)IntPtr.Zero);
+                case VALIDATE_DOUBLE_DEFINITION:
+                    objUserDlg.DTGMessageBox(objAlwView.LoadResString("DTM_DOUBLE_DEFINE"), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, objAlwView.LoadResString("DTM_VALIDATION_FAILED"), "", 0);
                     break;
-                case 1:
-                    objUserDlg.DTGMessageBox(objAlwView.LoadResString("DTM_VALUES_NOT_MONOTONE"), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, objAlwView.LoadResString("DTM_VALIDATION_FAILED"), "", (long)IntPtr.Zero);
+                case VALIDATE_NOT_MONOTONE:
+                    objUserDlg.DTGMessageBox(objAlwView.LoadResString("DTM_VALUES_NOT_MONOTONE"), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, objAlwView.LoadResString("DTM_VALIDATION_FAILED"), "", 0);
                     break;
             }
         }

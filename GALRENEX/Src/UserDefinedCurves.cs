@@ -729,15 +729,14 @@ namespace GALRENEX.Src
                         OnCellChanged(i, j, k);
                     }
                 }
-                // 2 is VALIDATE_DOUBLE_DEFINITION and 1 is VALIDATE_NOT_MONOTONE. The first
-                // failing table stops the loop, so later tables are not checked or passed on, and
-                // nothing is written to the device.
-                if (ReturnValue == 2)
+                // The first failing table stops the loop, so later tables are not checked or
+                // passed on, and nothing is written to the device.
+                if (ReturnValue == VALIDATE_DOUBLE_DEFINITION)
                 {
                     objUserDlg.DTGMessageBox(objAlwView.LoadResString("DTM_CURVE") + " " + l+":"+objAlwView.LoadResString("DTM_DOUBLE_DEFINE"), MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, objAlwView.LoadResString("DTM_VALIDATION_FAILED"), "", 0);
                     return;
                 }
-                else if (ReturnValue == 1)
+                else if (ReturnValue == VALIDATE_NOT_MONOTONE)
                 {
                     objUserDlg.DTGMessageBox(objAlwView.LoadResString("DTM_CURVE") + " " + l + ":" + objAlwView.LoadResString("DTM_VALUES_NOT_MONOTONE"), MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, objAlwView.LoadResString("DTM_VALIDATION_FAILED"), "", 0);
                     return;
